@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Resources;
 using System.Timers;
 using System.Windows.Forms;
-using bebalance_Plus.Properties;
 
 #endregion
 
@@ -21,7 +20,7 @@ namespace synoRix
         private bool frm_Cocontraction_flag = false;
         private bool changesvisible = false;
         ResourceManager LocRM = new ResourceManager("synoRix.MainResource",
-            typeof(MainForm).Assembly);
+            typeof(BBMainForm).Assembly);
 
         private string sAppPath = Path.GetDirectoryName(Application.ExecutablePath).ToString();
 

@@ -32,7 +32,7 @@ namespace synoRix
         private static CoContractionWPF instance = null;
 
         private static object syncRoot = new Object();
-        static readonly ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(synoRix.MainForm).Assembly);
+        static readonly ResourceManager LocRM = new ResourceManager("synoRix.MainResource", typeof(synoRix.BBMainForm).Assembly);
 
         public CoContractionWPF()
         {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Drawing;
 using System.Resources;
-using synoRix.Properties;
 
 namespace synoRix
 {
@@ -392,7 +391,7 @@ namespace synoRix
                     break;
 
                 case 4:
-                    this.AnimData.Finger1 += 1;
+                    AnimData.Finger1 += 1;
                     if (AnimData.Finger1 >= 79)
                     {
                         AnimData.Finger1 = 79;
@@ -413,24 +412,24 @@ namespace synoRix
                     break;
 
                 case 6:        
-                    this.AnimData.Finger1 -= 1;
-                    if (this.AnimData.Finger1 <= 4)
+                    AnimData.Finger1 -= 1;
+                    if (AnimData.Finger1 <= 4)
                     {
-                        this.AnimData.Finger1 = 4;
+                        AnimData.Finger1 = 4;
                         this.ANIM_GRIP_STATE = 7;
                     }
                     //MIRRORED Fingers abduction
-                    this.AnimData.Finger2 = this.AnimData.Finger1;
-                    this.AnimData.Finger3 = this.AnimData.Finger1;
-                    this.AnimData.Finger4 = this.AnimData.Finger1;
+                    AnimData.Finger2 = AnimData.Finger1;
+                    AnimData.Finger3 = AnimData.Finger1;
+                    AnimData.Finger4 = AnimData.Finger1;
                     break;
 
                 case 7:
                     //Thumb extension
-                    this.AnimData.Thumb -= 0.8;
-                    if (this.AnimData.Thumb <= 2)
+                    AnimData.Thumb -= 0.8;
+                    if (AnimData.Thumb <= 2)
                     {
-                        this.AnimData.Thumb = 2;
+                        AnimData.Thumb = 2;
                         this.ANIM_GRIP_STATE = 1;
                     }
                     break;

@@ -34,7 +34,7 @@ namespace synoRix
         // animation data packet stuff (maps states to the array we're sending in the packet)
         private const int iOnMin = 8;
         private const int iOnBuf = 10; // 10% buffer to the electrodes threshold line
-        private readonly System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+        private readonly System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
 
 
         // these are used to select what anim data to display in the visual anim window
@@ -624,26 +624,6 @@ namespace synoRix
         #endregion
 
         #region Buttons
-
-        private void btn_Close_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void cb_FlipHand_CheckedChanged(object sender, EventArgs e)
-        {
-            // The hand is redrawn from the current AnimData positions, so flipping takes effect
-            // straight away even while no animation is running.
-            vDrawHand(AnimData.Finger1, AnimData.Finger2, AnimData.Finger3,
-                      AnimData.Finger4, AnimData.Thumb, AnimData.ThumbPos);
-        }
-
-        private void btn_ClearMaxLevel_Click(object sender, EventArgs e)
-        {
-            // Resets the stored completion maximum for both channels, indexes 0 and 1.
-            AnimChecks.vResetCompletionMax(0);
-            AnimChecks.vResetCompletionMax(1);
-        }
 
         #endregion
 

@@ -10,7 +10,7 @@ namespace synoRix
         private RecordDatabase.PatientRecords pr_Record;
 
         private const string XMLDocFileName = "\\bin\\Patients.xml";
-        private System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("synoRix.MainResource", typeof(MainForm).Assembly);
+        private System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("synoRix.MainResource", typeof(BBMainForm).Assembly);
         private XmlDocument XDoc = new XmlDocument();
         private XmlNodeList xnXMLNode;
         private string sXmlPath = GlobalClass.dataPath;
@@ -168,7 +168,7 @@ namespace synoRix
                 selectedNode.ParentNode.RemoveChild(selectedNode);
                 XDoc.Save(sXmlPath + XMLDocFileName);
 
-                if (RecordDatabase.iLastRecNum == iRecordNum)
+                if (RecordDatabase.iRecordNum == iRecordNum)
                 {
                     RecordDatabase.bCurRecDel = true;
                 }

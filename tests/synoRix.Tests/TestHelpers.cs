@@ -1,0 +1,38 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace synoRix.Tests
+{
+    // Reaches the forms' private controls and handlers, as the layouts and events do.
+    internal static class TestHelpers
+    {
+        private const BindingFlags cFlags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Field<T>(object oTarget, string sName)
+        {
+            return (T)oTarget.GetType().GetField(sName, cFlags).GetValue(oTarget);
+        }
+
+        public static object Invoke(object oTarget, string sName, params object[] oArgs)
+        {
+            return oTarget.GetType().GetMethod(sName, cFlags).Invoke(oTarget, oArgs);
+        }
+
+        // Points the program's folders at a fresh folder holding the shipped defaults.
+        public static string sUseTempDataFolder()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "synoRixTest_" + Guid.NewGuid().ToString("N"));
+            string sBin = Path.GetDirectoryName(typeof(BBMainForm).Assembly.Location);
+            Directory.CreateDirectory(Path.Combine(sDir, "Bin"));
+            Directory.CreateDirectory(Path.Combine(sDir, "bin"));
+            File.Copy(Path.Combine(sBin, "Bin", "DefaultParameters.xml"), Path.Combine(sDir, "Bin", "DefaultParameters.xml"));
+            GlobalClass.sAppPath = sDir;
+            GlobalClass.dataPath = sDir;
+            return sDir;
+        }
+    }
+}

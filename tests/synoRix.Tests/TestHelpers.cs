@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,11 +23,34 @@ namespace synoRix.Tests
             return oTarget.GetType().GetMethod(sName, cFlags).Invoke(oTarget, oArgs);
         }
 
+        // Answers the message boxes that open from now on, in turn, with the given results.
+        public static void vAnswerMessageBoxes(params DialogResult[] answers)
+        {
+            int iNext = 0;
+            Timer tmrAnswer = new Timer { Interval = 100 };
+            tmrAnswer.Tick += (s, e) =>
+            {
+                foreach (Form frm in Application.OpenForms)
+                {
+                    if (frm.Modal && frm.GetType().FullName.Contains("MessageBox") && frm.DialogResult == DialogResult.None)
+                    {
+                        frm.DialogResult = answers[iNext++];
+                        break;
+                    }
+                }
+                if (iNext == answers.Length)
+                {
+                    tmrAnswer.Dispose();
+                }
+            };
+            tmrAnswer.Start();
+        }
+
         // Points the program's folders at a fresh folder holding the shipped defaults.
         public static string sUseTempDataFolder()
         {
             string sDir = Path.Combine(Path.GetTempPath(), "synoRixTest_" + Guid.NewGuid().ToString("N"));
-            string sBin = Path.GetDirectoryName(typeof(BBMainForm).Assembly.Location);
+            string sBin = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory(Path.Combine(sDir, "Bin"));
             Directory.CreateDirectory(Path.Combine(sDir, "bin"));
             File.Copy(Path.Combine(sBin, "Bin", "DefaultParameters.xml"), Path.Combine(sDir, "Bin", "DefaultParameters.xml"));

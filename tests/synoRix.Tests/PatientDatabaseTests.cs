@@ -1,0 +1,60 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace synoRix.Tests
+{
+    public class PatientDatabaseTests
+    {
+        // Opens the records dialog as the main window does and returns it once its records are listed.
+        private static PatientDatabase frmOpen(bool bSave)
+        {
+            PatientDatabase frm = new PatientDatabase(bSave);
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        [Fact]
+        public void SavedRecordReadsBackWithItsBlocksAndParameters()
+        {
+            TestHelpers.sUseTempDataFolder();
+            // The first opening finds no Patients.xml, writes the factory records, says so and closes.
+            TestHelpers.vAnswerMessageBoxes(DialogResult.OK);
+            frmOpen(true);
+            PatientDatabase frmSave = frmOpen(true);
+            Assert.Equal(6, RecordDatabase.cPatientRec.Count);
+
+            GlobalClass.bDataBlock1 = GlobalClass.bConvertStringToByteArray("05020111010A036464002F762F760102");
+            GlobalClass.bDataBlock2 = GlobalClass.bConvertStringToByteArray("0003E80001FF01");
+            GlobalClass.bDataBlock3 = GlobalClass.bConvertStringToByteArray("32015E3232032080800051");
+            GlobalClass.bParam1 = GlobalClass.bConvertToByteArray("SN00000042");
+            TestHelpers.Field<TextBox>(frmSave, "tb_Name").Text = "Patient A";
+            TestHelpers.Field<TextBox>(frmSave, "tb_Descrip").Text = "Left hand";
+            TestHelpers.vAnswerMessageBoxes(DialogResult.OK);
+            TestHelpers.Invoke(frmSave, "vSave");
+            Assert.Equal(7, RecordDatabase.iRecordNum);
+
+            frmOpen(false);
+            RecordDatabase.PatientRecords prRecord = RecordDatabase.cPatientRec[6];
+            Assert.Equal("Patient A", prRecord.Name);
+            Assert.Equal(GlobalClass.bDataBlock1, prRecord.DataBlock1);
+            Assert.Equal(GlobalClass.bDataBlock2, prRecord.DataBlock2);
+            Assert.Equal(GlobalClass.bDataBlock3, prRecord.DataBlock3);
+            Assert.Equal("SN00000042", GlobalClass.sConvertToString(prRecord.Param1));
+        }
+
+        [Fact]
+        public void FactoryRecordCannotBeDeleted()
+        {
+            TestHelpers.sUseTempDataFolder();
+            TestHelpers.vAnswerMessageBoxes(DialogResult.OK);
+            frmOpen(false);
+            PatientDatabase frm = frmOpen(false);
+            frm.iRecordNum = 3;
+            TestHelpers.vAnswerMessageBoxes(DialogResult.OK);
+            TestHelpers.Invoke(frm, "btn_DeleteRec_Click", null, null);
+            frmOpen(false);
+            Assert.Equal(6, RecordDatabase.cPatientRec.Count);
+        }
+    }
+}

@@ -394,7 +394,7 @@ namespace synoRix
              Coms.EnableGUIButtonsEvent += vEnableAllButtons; // add the enable, when the transfer is finish
              // The GUI update handler is attached before the read, so the data received is applied
              // to the controls.
-             Coms.UpdateBBMainGUIEvent += GuiUpdateWrapper; // add the function to update the GUI
+             Coms.UpdateBBMainGUIEvent += vUpdateMainControls; // add the function to update the GUI
              // readinghand must be set before the read starts. While it is true, the change
              // handlers do not mark the settings as changed.
              readinghand = true; // set reading mode

@@ -893,28 +893,17 @@ namespace synoRix
             }
             /// -------
 
-            /// Reserved
-            try
-            {
-                // Byte 9 is reserved and not applied; the time limit comes from byte 10.
-                byte mode11tmtreserved = bBlockData[9];
-            }
-            catch
-            {
-                /// Error occured so return false
-                return false;
-            }
-            /// -------
-
             /// TimeLimit
             try
             {
-                // The time limit comes from a single byte, so it is at most 255 here.
-                GlobalClass.GlobalCoconTimeLimit = bBlockData[10];
-                if (GlobalClass.GlobalCoconTimeLimit > 65535)
-                    GlobalClass.GlobalCoconTimeLimit = 80;
-                else if (GlobalClass.GlobalCoconTimeLimit < 0)
-                    GlobalClass.GlobalCoconTimeLimit = 80;
+                // Big-endian 16-bit value from bytes 9 and 10, as bCollectTxData sends
+                // GlobalCoconSpace. For example 0x03, 0xE8 gives 1000.
+                GlobalClass.GlobalCoconSpace = bBlockData[9] << 8;
+                GlobalClass.GlobalCoconSpace += bBlockData[10];
+                if (GlobalClass.GlobalCoconSpace > 65535)
+                    GlobalClass.GlobalCoconSpace = 80;
+                else if (GlobalClass.GlobalCoconSpace < 0)
+                    GlobalClass.GlobalCoconSpace = 80;
             }
             catch
             {

@@ -742,24 +742,24 @@ namespace synoRix
                 //-------------------------------------------
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
+                int iThreshOn1 = GlobalClass.GlobalThreshOn1;
                 if (GlobalClass.Transducer == 1)
                 {
-                    // The halved value is stored back into the shared field as well as into the
-                    // byte, so each call made while transducer 1 is selected halves it again. A
-                    // value of 200 is sent as 100 on the first call and as 50 on the next. The log
-                    // further down reads this field, so it shows the halved value.
-                    GlobalClass.GlobalThreshOn1 = GlobalClass.GlobalThreshOn1 / 2;
+                    // Only the sent byte and the log get the halved value; the shared field keeps
+                    // the value entered, so every call sends the same byte. A value of 200 is
+                    // sent as 100.
+                    iThreshOn1 = iThreshOn1 / 2;
 
                     // Integer division rounds toward zero, so a negative input stays negative
                     // after halving (-3 / 2 = -1). This clamp keeps such a value from being cast
                     // to a high byte; -1 would otherwise become 0xFF.
-                    if (GlobalClass.GlobalThreshOn1 < 0)
+                    if (iThreshOn1 < 0)
                     {
-                        GlobalClass.GlobalThreshOn1 = 0;
+                        iThreshOn1 = 0;
                     }
                 }
 
-                iTmp = GlobalClass.GlobalThreshOn1;
+                iTmp = iThreshOn1;
                 Block1 += iTmp.ToString("X2");
                 GlobalClass.bDataBlock1[10] = (byte)iTmp;
 
@@ -768,19 +768,20 @@ namespace synoRix
                 //-------------------------------------------
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
+                int iThreshMax1 = GlobalClass.GlobalThreshMax1;
                 if (GlobalClass.Transducer == 1)
                 {
-                    // Same rule as for Electrode A Threshold On: the shared field itself is halved
-                    // on every call with transducer 1, then clamped at 0.
-                    GlobalClass.GlobalThreshMax1 = GlobalClass.GlobalThreshMax1 / 2;
+                    // Same rule as for Electrode A Threshold On: only the sent value is halved,
+                    // then clamped at 0.
+                    iThreshMax1 = iThreshMax1 / 2;
 
-                    if (GlobalClass.GlobalThreshMax1 < 0)
+                    if (iThreshMax1 < 0)
                     {
-                        GlobalClass.GlobalThreshMax1 = 0;
+                        iThreshMax1 = 0;
                     }
                 }
 
-                iTmp = GlobalClass.GlobalThreshMax1;
+                iTmp = iThreshMax1;
                 Block1 += iTmp.ToString("X2");
                 GlobalClass.bDataBlock1[11] = (byte)iTmp;
 
@@ -789,18 +790,19 @@ namespace synoRix
                 //-------------------------------------------
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
+                int iThreshOn2 = GlobalClass.GlobalThreshOn2;
                 if (GlobalClass.Transducer == 1)
                 {
-                    // Same rule as for Electrode A Threshold On: the shared field itself is halved
-                    // on every call with transducer 1, then clamped at 0.
-                    GlobalClass.GlobalThreshOn2 = GlobalClass.GlobalThreshOn2 / 2;
+                    // Same rule as for Electrode A Threshold On: only the sent value is halved,
+                    // then clamped at 0.
+                    iThreshOn2 = iThreshOn2 / 2;
 
-                    if (GlobalClass.GlobalThreshOn2 < 0)
+                    if (iThreshOn2 < 0)
                     {
-                        GlobalClass.GlobalThreshOn2 = 0;
+                        iThreshOn2 = 0;
                     }
                 }
-                iTmp = GlobalClass.GlobalThreshOn2;
+                iTmp = iThreshOn2;
                 Block1 += iTmp.ToString("X2");
                 GlobalClass.bDataBlock1[12] = (byte)iTmp;
 
@@ -809,18 +811,19 @@ namespace synoRix
                 //-------------------------------------------
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
+                int iThreshMax2 = GlobalClass.GlobalThreshMax2;
                 if (GlobalClass.Transducer == 1)
                 {
-                    // Same rule as for Electrode A Threshold On: the shared field itself is halved
-                    // on every call with transducer 1, then clamped at 0.
-                    GlobalClass.GlobalThreshMax2 = GlobalClass.GlobalThreshMax2 / 2;
+                    // Same rule as for Electrode A Threshold On: only the sent value is halved,
+                    // then clamped at 0.
+                    iThreshMax2 = iThreshMax2 / 2;
 
-                    if (GlobalClass.GlobalThreshMax2 < 0)
+                    if (iThreshMax2 < 0)
                     {
-                        GlobalClass.GlobalThreshMax2 = 0;
+                        iThreshMax2 = 0;
                     }
                 }
-                iTmp = GlobalClass.GlobalThreshMax2;
+                iTmp = iThreshMax2;
                 Block1 += iTmp.ToString("X2");
                 GlobalClass.bDataBlock1[13] = (byte)iTmp;
 
@@ -1037,15 +1040,15 @@ namespace synoRix
                 tmpStr1 = tmpStr1 + string.Format(@"Non-Opposed Secondary                    {0}	(0x{1})" + "\r\n", i4thByte.ToString().PadLeft(4, ' '), i4thByte.ToString("X2"));
                 tmpStr1 = tmpStr1 + string.Format(@"Opposed Primary                          {0}	(0x{1})" + "\r\n", i5thByte.ToString().PadLeft(4, ' '), i5thByte.ToString("X2"));
                 tmpStr1 = tmpStr1 + string.Format(@"Opposed Secondary                        {0}	(0x{1})" + "\r\n\n", i6thByte.ToString().PadLeft(4, ' '), i6thByte.ToString("X2"));
-                // The threshold rows below read the shared fields after any halving, so they show
-                // what was sent rather than what was entered.
+                // The threshold rows below show the halved values sent for the linear transducer
+                // rather than what was entered.
                 tmpStr1 = tmpStr1 + string.Format(@"Grip Current                             {0}	(0x{1})" + "\r\n\n", GlobalClass.GlobalGripCurrent.ToString().PadLeft(4, ' '), GlobalClass.GlobalGripCurrent.ToString("X2"));
                 tmpStr1 = tmpStr1 + string.Format(@"Opening Speed                            {0}	(0x{1})" + "\r\n", GlobalClass.GlobalOpenSpeed.ToString().PadLeft(4, ' '), GlobalClass.GlobalOpenSpeed.ToString("X2"));
                 tmpStr1 = tmpStr1 + string.Format(@"Closing Speed                            {0}	(0x{1})" + "\r\n\n", GlobalClass.GlobalCloseSpeed.ToString().PadLeft(4, ' '), GlobalClass.GlobalCloseSpeed.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode A Threshold ON                 {0}	(0x{1})" + "\r\n", GlobalClass.GlobalThreshOn1.ToString().PadLeft(4, ' '), GlobalClass.GlobalThreshOn1.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode A Threshold MAX                {0}	(0x{1})" + "\r\n", GlobalClass.GlobalThreshMax1.ToString().PadLeft(4, ' '), GlobalClass.GlobalThreshMax1.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode B Threshold ON                 {0}	(0x{1})" + "\r\n", GlobalClass.GlobalThreshOn2.ToString().PadLeft(4, ' '), GlobalClass.GlobalThreshOn2.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode B Threshold MAX                {0}	(0x{1})" + "\r\n", GlobalClass.GlobalThreshMax2.ToString().PadLeft(4, ' '), GlobalClass.GlobalThreshMax2.ToString("X2"));
+                tmpStr1 = tmpStr1 + string.Format(@"Electrode A Threshold ON                 {0}	(0x{1})" + "\r\n", iThreshOn1.ToString().PadLeft(4, ' '), iThreshOn1.ToString("X2"));
+                tmpStr1 = tmpStr1 + string.Format(@"Electrode A Threshold MAX                {0}	(0x{1})" + "\r\n", iThreshMax1.ToString().PadLeft(4, ' '), iThreshMax1.ToString("X2"));
+                tmpStr1 = tmpStr1 + string.Format(@"Electrode B Threshold ON                 {0}	(0x{1})" + "\r\n", iThreshOn2.ToString().PadLeft(4, ' '), iThreshOn2.ToString("X2"));
+                tmpStr1 = tmpStr1 + string.Format(@"Electrode B Threshold MAX                {0}	(0x{1})" + "\r\n", iThreshMax2.ToString().PadLeft(4, ' '), iThreshMax2.ToString("X2"));
                 tmpStr1 = tmpStr1 + string.Format(@"Beeper                                   {0}	(0x{1})" + "\r\n\n", iBeep.ToString().PadLeft(4, ' '), iBeep.ToString("X2"));
                 tmpStr1 = tmpStr1 + string.Format(@"Vibrator                                 {0}	(0x{1})" + "\r\n", iVibrate.ToString().PadLeft(4, ' '), iVibrate.ToString("X2"));
 

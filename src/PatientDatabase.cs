@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Xml;
@@ -173,8 +174,8 @@ namespace synoRix
                     RecordDatabase.bCurRecDel = true;
                 }
 
-                //Delete in the TreeView
-                tv_RecordList.Nodes[0].Nodes[iRecordNum - 1].Remove();
+                //Delete in the TreeView: the node tagged with this record, as the list may hold only search results
+                tv_RecordList.Nodes[0].Nodes.Cast<TreeNode>().First(tnNode => Convert.ToInt32(tnNode.Tag) == iRecordNum).Remove();
                 RecordDatabase.cPatientRec.Remove(iRecordNum);
                 RecordDatabase.iMaxRecordNum--;
                 iRecordNum = 0;

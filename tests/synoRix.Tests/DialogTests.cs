@@ -34,7 +34,6 @@ namespace synoRix.Tests
         [Fact]
         public void Advanced_Ok_StoresTheValuesThatSendTransmits()
         {
-            TestHelpers.sUseTempDataFolder();
             GlobalClass.GlobalOpenSpeed = 40;
             GlobalClass.GlobalMode14SwTimeLim = 1000;
             GlobalClass.GlobalAutoGrip = 0;
@@ -59,7 +58,12 @@ namespace synoRix.Tests
             Assert.Equal(1, GlobalClass.GlobalAutoGrip);
             Assert.True(GlobalClass.bExternalControl);
 
-            // Send transmits what bCollectTxData collects; its log file is not wanted here.
+            // Send transmits what bCollectTxData collects. The main window's Load sets the hand's
+            // identity placeholders that go with it; its log file is not wanted here.
+            GlobalClass.GlobalSerialNo = "N/A       ";
+            GlobalClass.GlobalModelNo = "N/A     ";
+            GlobalClass.GlobalFirmwareRev = "0000000000";
+            GlobalClass.GlobalHardwareRev = "0000";
             Logs.bEnableTxLogFiles = false;
             Assert.True(BBMainForm.Instance.bCollectTxData());
             Assert.Equal(75, GlobalClass.bDataBlock1[7]);

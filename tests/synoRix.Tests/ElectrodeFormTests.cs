@@ -8,6 +8,9 @@ namespace synoRix.Tests
 {
     public class ElectrodeFormTests
     {
+        // Scroll and Tick are raised on the controls themselves, so they reach the handlers
+        // through the layout's wiring.
+
         // The screen as btn_ElecScreen opens it, with no hand: Load and Shown have run.
         private static ElectrodeForm frmOpenScreen()
         {
@@ -32,7 +35,7 @@ namespace synoRix.Tests
             TestHelpers.Field<TrackBar>(frm, "tb_Ea_MAX").Value = 60;
 
             tbOn.Value = 3;
-            TestHelpers.Invoke(frm, "tb_Ea_ON_Scroll", tbOn, EventArgs.Empty);
+            TestHelpers.Invoke(tbOn, "OnScroll", EventArgs.Empty);
 
             Assert.Equal(8, tbOn.Value);
             // 8 steps of 2.55 (+0.5) give 21, above the ADC floor of 20
@@ -49,11 +52,11 @@ namespace synoRix.Tests
             tbMax.Value = 60;
 
             tbOn.Value = 55;
-            TestHelpers.Invoke(frm, "tb_Eb_ON_Scroll", tbOn, EventArgs.Empty);
+            TestHelpers.Invoke(tbOn, "OnScroll", EventArgs.Empty);
             Assert.Equal(50, tbOn.Value);
 
             tbMax.Value = 52;
-            TestHelpers.Invoke(frm, "tb_EbMax_Scroll", tbMax, EventArgs.Empty);
+            TestHelpers.Invoke(tbMax, "OnScroll", EventArgs.Empty);
             Assert.Equal(60, tbMax.Value);
             Assert.Equal(Convert.ToInt32((50 * 2.55) + 0.5), TestHelpers.Field<int>(frm, "iThreshOn2"));
             Assert.Equal(Convert.ToInt32((60 * 2.55) + 0.5), TestHelpers.Field<int>(frm, "iThreshMax2"));
@@ -69,10 +72,11 @@ namespace synoRix.Tests
                 // Power grip: the hand opens first (pattern 10), then state 1 closes the fingers
                 // one step per tick with the right meter high.
                 TestHelpers.Field<ComboBox>(frm, "cb_AnimGrips").SelectedIndex = 1;
-                TestHelpers.Invoke(frm, "AnimTimer_Tick", null, EventArgs.Empty);
+                Timer tmrAnim = TestHelpers.Field<Timer>(frm, "AnimTimer");
+                TestHelpers.Invoke(tmrAnim, "OnTick", EventArgs.Empty);
                 Assert.Equal(4, AnimData.Finger1);
 
-                TestHelpers.Invoke(frm, "AnimTimer_Tick", null, EventArgs.Empty);
+                TestHelpers.Invoke(tmrAnim, "OnTick", EventArgs.Empty);
 
                 Assert.Equal(5, AnimData.Finger1);
                 Assert.Equal(5, AnimData.Finger2);
@@ -123,7 +127,7 @@ namespace synoRix.Tests
             Assert.Equal(42, tbMax.Value);
 
             tbMax.Value = 70;
-            TestHelpers.Invoke(frm, "tb_Ea_MAX_Scroll", tbMax, EventArgs.Empty);
+            TestHelpers.Invoke(tbMax, "OnScroll", EventArgs.Empty);
             vCloseScreen(frm);
 
             Assert.Equal(Convert.ToInt32((70 * 2.55) + 0.5), GlobalClass.GlobalThreshMax1);

@@ -177,7 +177,7 @@ namespace synoRix
                 this.BeginInvoke(new Action(() =>
                 {
                     lb_Frames.BeginUpdate();
-                    lb_Frames.Items.Add(DateTime.Now.ToString("HH:mm:ss.fff") + "  " + sLine);
+                    lb_Frames.Items.Add(Logs.sGetTimeAsString(4, 0) + "  " + sLine);
                     while (lb_Frames.Items.Count > ciMaxFrameLines)
                     {
                         lb_Frames.Items.RemoveAt(0);

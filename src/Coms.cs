@@ -65,7 +65,6 @@ namespace synoRix
         private volatile SerialPort spPort = null;
         private object oLinkLock = new Object();
         private object oTransactLock = new Object();
-        private object oLogLock = new Object();
 
         // The answer awaited by the one transaction in progress.
         private byte bWaitCmd;
@@ -490,7 +489,7 @@ namespace synoRix
                 try
                 {
                     spCur.Write(bFrame, 0, bFrame.Length);
-                    vLogFrame("TX", bFrame, bFrame.Length);
+                    vLogFrame("TX", bFrame);
                 }
                 catch (Exception ex)
                 {
@@ -609,7 +608,7 @@ namespace synoRix
 
         private void vHandleFrame(byte[] bFrame)
         {
-            vLogFrame("RX", bFrame, bFrame.Length);
+            vLogFrame("RX", bFrame);
 
             switch (bFrame[1])
             {
@@ -659,13 +658,13 @@ namespace synoRix
         #endregion
 
         #region Coms log
-        private void vLogFrame(string sDirection, byte[] bFrame, int iLength)
+        private void vLogFrame(string sDirection, byte[] bFrame)
         {
             StringBuilder sbLine = new StringBuilder(sDirection);
-            for (int i = 0; i < iLength; i++)
+            foreach (byte bData in bFrame)
             {
                 sbLine.Append(' ');
-                sbLine.Append(bFrame[i].ToString("X2"));
+                sbLine.Append(bData.ToString("X2"));
             }
             vLogLine(sbLine.ToString());
         }
@@ -678,16 +677,7 @@ namespace synoRix
         {
             if (GlobalClass.bEnableSerialComsLogging)
             {
-                lock (oLogLock)
-                {
-                    try
-                    {
-                        Logs.vLogConnections(sLine);
-                    }
-                    catch
-                    {
-                    }
-                }
+                Logs.vLogConnections(sLine);
             }
 
             try

@@ -289,7 +289,8 @@ namespace synoRix
         /// <summary>
         /// On a worker thread: reads blocks 1, 2 and 3 into GlobalClass.bBlock1..3 (each frame as
         /// received, the 3 header bytes first), then raises UpdateBBMainGUIEvent and
-        /// EnableGUIButtonsEvent.
+        /// EnableGUIButtonsEvent. A failed read sets GlobalClass.CancelTxRxCmd, as a failed send
+        /// does, so the screens keep their changes marked.
         /// </summary>
         public void vReadHandData()
         {
@@ -318,6 +319,7 @@ namespace synoRix
                 catch (Exception ex)
                 {
                     vLogLine(" READ FAILED: " + ex.Message);
+                    GlobalClass.CancelTxRxCmd = true;
                     boOk = false;
                 }
 

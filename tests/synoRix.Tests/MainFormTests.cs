@@ -111,6 +111,26 @@ namespace synoRix.Tests
             Assert.Equal(bFirst, GlobalClass.bDataBlock1.Skip(10).Take(4).ToArray());
         }
 
+        // A read that fails (here: no hand) keeps the unsent changes marked, so closing still asks.
+        [Fact]
+        public void ReadHand_Failing_KeepsUnsentChanges()
+        {
+            GlobalClass.settingschanged = true;
+            Button btnRead = TestHelpers.Field<Button>(frm, "btn_ReadHand");
+            TestHelpers.vAnswerMessageBoxes(DialogResult.OK);
+
+            TestHelpers.Invoke(frm, "btn_ReadHand_Click", btnRead, EventArgs.Empty);
+            for (int i = 0; i < 100 && !btnRead.Enabled; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Coms.UpdateBBMainGUIEvent -= (Action)Delegate.CreateDelegate(typeof(Action), frm, "vUpdateMainControls");
+
+            Assert.True(btnRead.Enabled);
+            Assert.True(GlobalClass.settingschanged);
+        }
+
         // The co-contraction time limit sent as bytes 9-10 of block 3 reads back whole.
         [Fact]
         public void UpdateControlsBlock3_ReadsBackSentCoconTimeLimit()

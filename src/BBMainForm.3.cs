@@ -216,13 +216,15 @@ namespace synoRix
              // The list index selects both the flag image and the country string. The image list
              // and Languages.Instance.CountryStrings must therefore keep the same order as the
              // combo items.
-             if (e.Index > -1 && imlst_Flags.Images.Count >= e.Index)
+             if (e.Index > -1 && imlst_Flags.Images.Count > e.Index)
              {
                 // The flag sits at the item's left edge, 2 pixels down. The text starts 20 pixels
                 // to the right, which leaves room for the flag.
                 e.Graphics.DrawImage(imlst_Flags.Images[e.Index], new PointF(e.Bounds.X, (e.Bounds.Y + 2)));
                 e.Graphics.DrawString(Languages.Instance.CountryStrings[e.Index], MyFont, MyBrush, new PointF((e.Bounds.X + 20), (e.Bounds.Y + 2)));
              }
+             MyFont.Dispose();
+             MyBrush.Dispose();
 
           }
 
@@ -349,6 +351,7 @@ namespace synoRix
 
              Advanced frm_Advanced = new Advanced();
              frm_Advanced.ShowDialog(); // open the form to edit
+             frm_Advanced.Dispose();
           }
 
           /// <summary>
@@ -415,6 +418,7 @@ namespace synoRix
 
              PatientDatabase frm_History = new PatientDatabase(false);
              frm_History.ShowDialog();
+             frm_History.Dispose();
 
              // The database form reports a deletion of the loaded record through a static flag.
              // The flag is cleared here so it is handled only once.
@@ -450,7 +454,7 @@ namespace synoRix
              {
                 // Any failure in the index lookup, copy or control update ends here with one
                 // message.
-                MessageBox.Show(LocRM.GetString("An error has occured while reading record data"), GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(LocRM.GetString("BBMAIN_ERR_ReadData"), GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
              }
 
           }
@@ -466,10 +470,14 @@ namespace synoRix
              }
 
              // The current control values are gathered before the database form opens, so that
-             // form saves what is on screen.
-             bCollectTxData(); // save all the current data
+             // form saves what is on screen. If collecting them fails, nothing is saved.
+             if (bCollectTxData() == false) // save all the current data
+             {
+                return;
+             }
              PatientDatabase frm_History = new PatientDatabase(true);
              frm_History.ShowDialog(); // save the new data on the file
+             frm_History.Dispose();
              try
              {
                 // The record panel is refreshed only when the database form flagged a save.
@@ -499,6 +507,7 @@ namespace synoRix
              // Electrode testing opens as a modal dialog and blocks this form until it is closed.
              ElectrodeForm frm_Electrode = new ElectrodeForm();
              frm_Electrode.ShowDialog();
+             frm_Electrode.Dispose();
           }
 
           /// <summary>
@@ -557,6 +566,7 @@ namespace synoRix
              }
              BuildStd frm_BuildAdv = new BuildStd();
              frm_BuildAdv.ShowDialog();
+             frm_BuildAdv.Dispose();
           }
 
           /// <summary>

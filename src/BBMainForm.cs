@@ -493,7 +493,14 @@ namespace synoRix
             {
                 GlobalClass.bEnableSerialComsLogging = true;
                 // If the logs directory cannot be created, transmit log files are turned off.
-                if (!File.Exists(GlobalClass.sAppPath + Logs.sLogsDir) && !Directory.CreateDirectory(GlobalClass.sAppPath + Logs.sLogsDir).Exists)
+                try
+                {
+                    if (!File.Exists(GlobalClass.sAppPath + Logs.sLogsDir) && !Directory.CreateDirectory(GlobalClass.sAppPath + Logs.sLogsDir).Exists)
+                    {
+                        Logs.bEnableTxLogFiles = false;
+                    }
+                }
+                catch
                 {
                     Logs.bEnableTxLogFiles = false;
                 }
@@ -628,13 +635,18 @@ namespace synoRix
                     {
                         // The close is cancelled while the data is sent. closeForm is hooked to
                         // the coms event that re-enables the buttons, so the form closes after the
-                        // send finishes. If collecting the data fails, the form stays open.
+                        // send finishes. If collecting the data fails, the form stays open and the
+                        // next close asks again.
                         e.Cancel = true;
                         settingssaved = true;
                         Coms.EnableGUIButtonsEvent += new Action(closeForm);
                         //Save readed settings
                         if (!bCollectTxData())
+                        {
+                            settingssaved = false;
+                            Coms.EnableGUIButtonsEvent -= new Action(closeForm);
                             return;
+                        }
                         Coms.Instance.vSendHandData();
                         lbl_Changes.Visible = false;
                         btn_SendhandActive.Visible = false;

@@ -284,7 +284,7 @@ namespace synoRix
                     break;
                 case 2:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_TriggerGrip").ToUpper();
-                    ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = 1;
                     TRIG_RETRIES = 0;
                     break;
                 case 3:
@@ -299,7 +299,7 @@ namespace synoRix
                     break;
                 case 5:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_KeyGrip").ToUpper();
-                    ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = 1;
                     break;
                 case 6:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_FingerPointGrip").ToUpper();

@@ -653,6 +653,7 @@ namespace synoRix
                                         0,
                                         i16PanScrSizeX,
                                         i16PanScrSizeY - fMax);
+                SB.Dispose();
 
 
                 //Draw threshold line
@@ -682,7 +683,10 @@ namespace synoRix
                 vDrawMaxLevel(iHighOn1, gfx_Elec_A);
 
                 // Paint the panel to reflect graph changes
-                pan_Elec_A.CreateGraphics().DrawImage(bmp_Elec_A, 0, 0);
+                using (Graphics gPanel = pan_Elec_A.CreateGraphics())
+                {
+                    gPanel.DrawImage(bmp_Elec_A, 0, 0);
+                }
 
             }
             catch { }
@@ -714,6 +718,7 @@ namespace synoRix
                                         0,
                                         i16PanScrSizeX,
                                         i16PanScrSizeY - fMax);
+                SB.Dispose();
 
 
                 //Draw threshold line
@@ -740,7 +745,10 @@ namespace synoRix
                 vDrawMaxLevel(iHighOn2, gfx_Elec_B);
 
                 // Paint the panel to reflect graph changes
-                pan_Elec_B.CreateGraphics().DrawImage(bmp_Elec_B, 0, 0);
+                using (Graphics gPanel = pan_Elec_B.CreateGraphics())
+                {
+                    gPanel.DrawImage(bmp_Elec_B, 0, 0);
+                }
             }
             catch { }
         }
@@ -914,6 +922,7 @@ namespace synoRix
                     g.DrawImage(this.offScreenBmp, x1, y1, -iImageSize_X, iImageSize_Y);
 
                 }
+                g.Dispose();
             }
             catch { }
         }

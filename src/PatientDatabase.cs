@@ -133,7 +133,9 @@ namespace synoRix
                 
             }
             catch
-            {}
+            {
+                MessageBox.Show(LocRM.GetString("PATDB_ERR_RecCorrupted"), GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         private void btn_Clear_Click(object sender, EventArgs e)
@@ -176,7 +178,7 @@ namespace synoRix
 
                 //Delete in the TreeView: the node tagged with this record, as the list may hold only search results
                 tv_RecordList.Nodes[0].Nodes.Cast<TreeNode>().First(tnNode => Convert.ToInt32(tnNode.Tag) == iRecordNum).Remove();
-                RecordDatabase.cPatientRec.Remove(iRecordNum);
+                RecordDatabase.cPatientRec.Remove(iRecordNum - 1);
                 RecordDatabase.iMaxRecordNum--;
                 iRecordNum = 0;
 
@@ -342,7 +344,7 @@ namespace synoRix
                 strSaveTime += dtDateTime.Day.ToString("D2") + "/" + dtDateTime.Month.ToString("D2") + "/" + dtDateTime.Year;
                 pr_Record = new RecordDatabase.PatientRecords(c, tb_Name.Text, tb_Descrip.Text, strSaveTime,
                                                     GlobalClass.bParam1, GlobalClass.bParam2, GlobalClass.bParam3, GlobalClass.bParam4,
-                                                    GlobalClass.bBlock1, GlobalClass.bBlock2, GlobalClass.bBlock3);
+                                                    (byte[])GlobalClass.bDataBlock1.Clone(), (byte[])GlobalClass.bDataBlock2.Clone(), (byte[])GlobalClass.bDataBlock3.Clone());
                 RecordDatabase.cPatientRec.Add(c, pr_Record);
                 c++;
                 //Add to the interface
@@ -413,6 +415,9 @@ namespace synoRix
             catch
             {
                 MessageBox.Show(LocRM.GetString("PATDB_ERR_SaveRecord"), GlobalClass.sErrMsgTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // Nothing was saved, so the record count and selection stay as they were.
+                Close();
+                return;
             }
             
             //Update record number

@@ -93,6 +93,32 @@ namespace synoRix.Tests
             }
         }
 
+        // Trigger and key grip, picked after precision open (which starts in state 2), start
+        // from state 1 once the hand is open.
+        [Fact]
+        public void GripPickedAfterPrecisionOpenStartsInFirstState()
+        {
+            ElectrodeForm frm = frmOpenScreen();
+            try
+            {
+                ComboBox cbGrips = TestHelpers.Field<ComboBox>(frm, "cb_AnimGrips");
+                Timer tmrAnim = TestHelpers.Field<Timer>(frm, "AnimTimer");
+                foreach (int iGrip in new[] { 2, 5 })
+                {
+                    cbGrips.SelectedIndex = 3;
+                    cbGrips.SelectedIndex = iGrip;
+                    TestHelpers.Invoke(tmrAnim, "OnTick", EventArgs.Empty);
+
+                    Assert.Equal(iGrip, TestHelpers.Field<int>(frm, "ANIM_GRIP_PATTERN"));
+                    Assert.Equal(1, TestHelpers.Field<int>(frm, "ANIM_GRIP_STATE"));
+                }
+            }
+            finally
+            {
+                vCloseScreen(frm);
+            }
+        }
+
         [Fact]
         public void RestoreReadsThresholdsFromDefaultParameters()
         {

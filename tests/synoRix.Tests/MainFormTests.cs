@@ -47,6 +47,47 @@ namespace synoRix.Tests
             Assert.False(TestHelpers.Field<Button>(frm, "btn_CoconScreen").Enabled);
         }
 
+        // A logs folder that cannot be made (a file stands in its place) turns the transmit log
+        // off, and the window still starts.
+        [Fact]
+        public void Start_LogsFolderCannotBeMade_TurnsTxLogOff()
+        {
+            File.WriteAllText(Path.Combine(TestHelpers.sUseTempDataFolder(), "Logs"), "");
+            Logs.bEnableTxLogFiles = true;
+            BBMainForm frmStart = new BBMainForm();
+            TestHelpers.vAnswerMessageBoxes(DialogResult.OK);
+
+            frmStart.Show();
+            Application.DoEvents();
+            TestHelpers.vStopAnsweringMessageBoxes();
+
+            Assert.True(frmStart.Visible);
+            Assert.False(Logs.bEnableTxLogFiles);
+            frmStart.Close();
+        }
+
+        // Send and close, with data that cannot be collected (here the transmit log cannot be
+        // written), keeps the window open, and the next close asks again.
+        [Fact]
+        public void Close_SendFailing_NextCloseAsksAgain()
+        {
+            TestHelpers.sUseTempDataFolder();
+            Logs.bEnableTxLogFiles = true;
+            Coms.Instance.boConnectedToHand = true;
+            GlobalClass.settingschanged = true;
+            FormClosingEventArgs eSend = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            FormClosingEventArgs eAgain = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            TestHelpers.vAnswerMessageBoxes(DialogResult.Yes, DialogResult.Cancel);
+
+            TestHelpers.Invoke(frm, "BBMainForm_FormClosing", frm, eSend);
+            TestHelpers.Invoke(frm, "BBMainForm_FormClosing", frm, eAgain);
+            TestHelpers.vStopAnsweringMessageBoxes();
+            Coms.Instance.boConnectedToHand = false;
+
+            Assert.True(eSend.Cancel);
+            Assert.True(eAgain.Cancel);
+        }
+
         // Mode 5, threshold control with electrode B and four grip pairs give the documented
         // block 1 bytes: mode, electrode code, then default * 5 + alternate for each group.
         [Fact]

@@ -42,6 +42,7 @@ namespace synoRix.Tests
             GlobalClass.bParam1 = GlobalClass.bConvertToByteArray("SN00000042");
             vSaveRecord("Patient A");
             Assert.Equal(7, RecordDatabase.iRecordNum);
+            Assert.Equal(GlobalClass.bDataBlock1, RecordDatabase.cPatientRec[6].DataBlock1);
 
             frmOpen(false);
             RecordDatabase.PatientRecords prRecord = RecordDatabase.cPatientRec[6];

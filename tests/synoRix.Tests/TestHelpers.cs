@@ -23,11 +23,14 @@ namespace synoRix.Tests
             return oTarget.GetType().GetMethod(sName, cFlags).Invoke(oTarget, oArgs);
         }
 
+        private static Timer tmrLastAnswer;
+
         // Answers the message boxes that open from now on, in turn, with the given results.
         public static void vAnswerMessageBoxes(params DialogResult[] answers)
         {
             int iNext = 0;
             Timer tmrAnswer = new Timer { Interval = 100 };
+            tmrLastAnswer = tmrAnswer;
             tmrAnswer.Tick += (s, e) =>
             {
                 foreach (Form frm in Application.OpenForms)
@@ -44,6 +47,12 @@ namespace synoRix.Tests
                 }
             };
             tmrAnswer.Start();
+        }
+
+        // Stops answering, for a test whose message box may not open.
+        public static void vStopAnsweringMessageBoxes()
+        {
+            tmrLastAnswer.Dispose();
         }
 
         // Points the program's folders at a fresh folder holding the shipped defaults.

@@ -10,7 +10,7 @@ namespace synoRix
     public partial class BBMainForm : Form
     {
         ///**************************************************************************\
-        /// S11bv -- New -- behterm compatible downloads to/from hands and config files
+        /// behterm compatible downloads to/from hands and config files
         private bool bUpdateOppSecRadioButtons(byte opp_sec)
         {
             try
@@ -140,7 +140,7 @@ namespace synoRix
             }
         }
 
-        /// S11bv -- Clear the radio buttons
+        /// Clear the radio buttons
         private void vClrNonOppSecRadioButtons()
         {
             // Unchecks all ten buttons, so neither the default group nor the alternate group has a
@@ -158,7 +158,6 @@ namespace synoRix
             rb_NonOppSecAlt_Relaxed.Checked = false;
         }
 
-        /// S11bv
         private bool bUpdateNonOppSecRadioButtons(byte non_opp_sec)
         {
             try
@@ -289,10 +288,9 @@ namespace synoRix
 
         //-------------------------------------------------------------------------
 
-        /// S11i --------------
         /// --------------------------------
         /// Update the controls on the main GUI with data read from the hand.
-        /// S11v - Make sure it's done on the PC thread instead of a background data thread
+        /// Make sure it's done on the PC thread instead of a background data thread
         private void vUpdateMainControls()
         {
             // This method is raised from a background data thread. Each BeginInvoke queues its
@@ -303,7 +301,7 @@ namespace synoRix
             // below.
             try
             {
-                //Dispatch the following code to the form's thread. S11v
+                //Dispatch the following code to the form's thread.
                 this.BeginInvoke(new Action(() =>
                 {
                     // If the hand has not been read, nothing on the form changes, including the
@@ -369,12 +367,12 @@ namespace synoRix
                         // with its previous text.
                         switch (GlobalClass.Transducer)
                         {
-                            case 1:
+                            case (int)TransducersType.Linear:
                                 lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
                                 btn_ChangeElectrodes.Visible = true;
                                 gb_ControlOptions.Visible = true;
                                 break;
-                            case 2:
+                            case (int)TransducersType.Electrode_FSR:
                                 lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
                                 btn_ChangeElectrodes.Visible = true;
                                 gb_ControlOptions.Visible = true;
@@ -390,7 +388,7 @@ namespace synoRix
                     // and the changed flags are cleared.
                     lbl_Changes.Visible = false;
                     btn_SendhandActive.Visible = false;
-                    GlobalClass.connectionclosed = false;	// S11d - New
+                    GlobalClass.connectionclosed = false;
                     GlobalClass.settingschanged = false;
                 }));
 
@@ -429,10 +427,9 @@ namespace synoRix
             // Unhooks this handler after one run, and also after the catch above, so each
             // subscription updates the screen only once. Removing with a new delegate works
             // because delegates with the same target and method compare equal.
-            Coms.UpdateBBMainGUIEvent -= new Action(vUpdateMainControls);	// S11v - New
+            Coms.UpdateBBMainGUIEvent -= new Action(vUpdateMainControls);
         }
 
-        /// S11i  -------------
         /// ---------------------
         /// Block 1
         private bool bUpdateControlsBlock1(byte[] bBlockData)
@@ -444,20 +441,20 @@ namespace synoRix
                 // 3 select the same index, 4 maps to 0 and 5 maps to 1. Any other value leaves
                 // cb_Modes as it was. The steps below run in byte order, and a false return leaves
                 // every later byte unapplied.
-                vUpdateControlStrategy_GUI(bBlockData[0]);	// S11l now done through this function
+                vUpdateControlStrategy_GUI(bBlockData[0]);	// now done through this function
 
                 switch (bBlockData[0])
                 {
-                    case 0:
-                    case 1:
-                    case 2:
-                    case 3:
+                    case (int)ModeType.Suppr:
+                    case (int)ModeType.Opened_Pri:
+                    case (int)ModeType.Opened_Inc:
+                    case (int)ModeType.Hunt:
                         cb_Modes.SelectedIndex = (int)Convert.ToInt16(bBlockData[0]);
                         break;
-                    case 4:
+                    case (int)ModeType.Encaps_Supp:
                         cb_Modes.SelectedIndex = 0;
                         break;
-                    case 5:
+                    case (int)ModeType.Encaps_Hunt:
                         cb_Modes.SelectedIndex = 1;
                         break;
                 }
@@ -552,9 +549,9 @@ namespace synoRix
             /// Signal Assignment
             try
             {
-                int sgnlast = bBlockData[9];
-                if (sgnlast < 0 || sgnlast > 2)
-                    sgnlast = 0;
+                int iSignalAssignment = bBlockData[9];
+                if (iSignalAssignment < 0 || iSignalAssignment > 2)
+                    iSignalAssignment = 0;
             }
             catch
             {
@@ -570,12 +567,12 @@ namespace synoRix
                 // values above 127 then exceed 255 and fall back to 60. For example raw 100 gives
                 // 200, and raw 130 gives 260 and then 60. Other transducers keep the raw byte.
                 GlobalClass.GlobalThreshOn1 = (int)bBlockData[10];
-                if (GlobalClass.Transducer == 1)	// Linear transducer
+                if (GlobalClass.Transducer == (int)TransducersType.Linear)	// Linear transducer
                     GlobalClass.GlobalThreshOn1 *= 2;
 
                 if (GlobalClass.GlobalThreshOn1 > 255)
                     GlobalClass.GlobalThreshOn1 = 60;
-                else if (GlobalClass.GlobalThreshOn1 < 0)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalThreshOn1 < 0)
                     GlobalClass.GlobalThreshOn1 = 60;
             }
             catch
@@ -591,12 +588,12 @@ namespace synoRix
                 // Doubled for a linear transducer like the on threshold. A doubled value above 255
                 // falls back to 179.
                 GlobalClass.GlobalThreshMax1 = (int)bBlockData[11];
-                if (GlobalClass.Transducer == 1)	// Linear transducer
+                if (GlobalClass.Transducer == (int)TransducersType.Linear)	// Linear transducer
                     GlobalClass.GlobalThreshMax1 *= 2;
 
                 if (GlobalClass.GlobalThreshMax1 > 255)
                     GlobalClass.GlobalThreshMax1 = 179;
-                else if (GlobalClass.GlobalThreshMax1 < 0)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalThreshMax1 < 0)
                     GlobalClass.GlobalThreshMax1 = 179;
             }
             catch
@@ -611,12 +608,12 @@ namespace synoRix
             {
                 // Doubled for a linear transducer. A doubled value above 255 falls back to 179.
                 GlobalClass.GlobalThreshOn2 = (int)bBlockData[12];
-                if (GlobalClass.Transducer == 1)	// Linear transducer
+                if (GlobalClass.Transducer == (int)TransducersType.Linear)	// Linear transducer
                     GlobalClass.GlobalThreshOn2 *= 2;
 
                 if (GlobalClass.GlobalThreshOn2 > 255)
                     GlobalClass.GlobalThreshOn2 = 179;
-                else if (GlobalClass.GlobalThreshOn2 < 0)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalThreshOn2 < 0)
                     GlobalClass.GlobalThreshOn2 = 179;
             }
             catch
@@ -631,12 +628,12 @@ namespace synoRix
             {
                 // Doubled for a linear transducer. A doubled value above 255 falls back to 60.
                 GlobalClass.GlobalThreshMax2 = (int)bBlockData[13];
-                if (GlobalClass.Transducer == 1)	// Linear transducer
+                if (GlobalClass.Transducer == (int)TransducersType.Linear)	// Linear transducer
                     GlobalClass.GlobalThreshMax2 *= 2;
 
                 if (GlobalClass.GlobalThreshMax2 > 255)
                     GlobalClass.GlobalThreshMax2 = 60;
-                else if (GlobalClass.GlobalThreshMax2 < 0)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalThreshMax2 < 0)
                     GlobalClass.GlobalThreshMax2 = 60;
             }
             catch
@@ -683,7 +680,7 @@ namespace synoRix
             return true;
         }
 
-        /// S11i - Update Block2 in BB2s memory
+        /// Update Block2 in BB2s memory
         /// -----------------------
         /// Update Block2
         private bool bUpdateControlsBlock2(byte[] bBlockData)
@@ -695,7 +692,7 @@ namespace synoRix
                 GlobalClass.GlobalMode15SwBackTime = bBlockData[0];
                 if (GlobalClass.GlobalMode15SwBackTime > 60)
                     GlobalClass.GlobalMode15SwBackTime = 0;
-                else if (GlobalClass.GlobalMode15SwBackTime < 0)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalMode15SwBackTime < 0)
                     GlobalClass.GlobalMode15SwBackTime = 0;
             }
             catch
@@ -714,7 +711,7 @@ namespace synoRix
                 GlobalClass.GlobalMode14SwTimeLim += bBlockData[2];
                 if (GlobalClass.GlobalMode14SwTimeLim > 2000)
                     GlobalClass.GlobalMode14SwTimeLim = 1000;
-                else if (GlobalClass.GlobalMode14SwTimeLim < 50)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalMode14SwTimeLim < 50)
                     GlobalClass.GlobalMode14SwTimeLim = 1000;
             }
             catch
@@ -729,7 +726,7 @@ namespace synoRix
             {
                 // Only 0 or 1 is kept, and any other byte turns auto grip off (0).
                 GlobalClass.GlobalAutoGrip = bBlockData[3];
-                if (GlobalClass.GlobalAutoGrip < 0 || GlobalClass.GlobalAutoGrip > 1)	// S11zk - Fixed a Bug!!
+                if (GlobalClass.GlobalAutoGrip < 0 || GlobalClass.GlobalAutoGrip > 1)
                     GlobalClass.GlobalAutoGrip = 0;
             }
             catch
@@ -768,7 +765,6 @@ namespace synoRix
             return true;
         }
 
-        /// S11i  
         /// Update Block3
         private bool bUpdateControlsBlock3(byte[] bBlockData)
         {
@@ -779,7 +775,7 @@ namespace synoRix
                 GlobalClass.GlobalMode1OpenDwellTime = bBlockData[0];
                 if (GlobalClass.GlobalMode1OpenDwellTime > 100)
                     GlobalClass.GlobalMode1OpenDwellTime = 50;
-                else if (GlobalClass.GlobalMode1OpenDwellTime < 10)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalMode1OpenDwellTime < 10)
                     GlobalClass.GlobalMode1OpenDwellTime = 50;
             }
             catch
@@ -798,7 +794,7 @@ namespace synoRix
                 GlobalClass.GlobalMode1CloseDwellTime += bBlockData[2];
                 if (GlobalClass.GlobalMode1CloseDwellTime > 500)
                     GlobalClass.GlobalMode1CloseDwellTime = 350;
-                else if (GlobalClass.GlobalMode1CloseDwellTime < 50)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalMode1CloseDwellTime < 50)
                     GlobalClass.GlobalMode1CloseDwellTime = 350;
             }
             catch
@@ -814,7 +810,7 @@ namespace synoRix
                 GlobalClass.GlobalMode2DwellThresh = bBlockData[3];
                 if (GlobalClass.GlobalMode2DwellThresh > 255)
                     GlobalClass.GlobalMode2DwellThresh = 50;
-                else if (GlobalClass.GlobalMode2DwellThresh < 0)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalMode2DwellThresh < 0)
                     GlobalClass.GlobalMode2DwellThresh = 50;
             }
             catch
@@ -830,7 +826,7 @@ namespace synoRix
                 GlobalClass.GlobalMode2DwellTime = bBlockData[4];
                 if (GlobalClass.GlobalMode2DwellTime > 255)
                     GlobalClass.GlobalMode2DwellTime = 50;
-                else if (GlobalClass.GlobalMode2DwellTime < 0)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalMode2DwellTime < 0)
                     GlobalClass.GlobalMode2DwellTime = 50;
             }
             catch
@@ -849,7 +845,7 @@ namespace synoRix
                 GlobalClass.GlobalMode3DirChangeTime += bBlockData[6];
                 if (GlobalClass.GlobalMode3DirChangeTime > 2000)
                     GlobalClass.GlobalMode3DirChangeTime = 50;
-                else if (GlobalClass.GlobalMode3DirChangeTime < 50)	// S11zk - Fixed a bug!
+                else if (GlobalClass.GlobalMode3DirChangeTime < 50)
                     GlobalClass.GlobalMode3DirChangeTime = 50;
             }
             catch

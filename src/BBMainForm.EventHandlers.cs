@@ -564,9 +564,9 @@ namespace synoRix
              {
                 return;
              }
-             BuildStd frm_BuildAdv = new BuildStd();
-             frm_BuildAdv.ShowDialog();
-             frm_BuildAdv.Dispose();
+             BuildStd frm_BuildStd = new BuildStd();
+             frm_BuildStd.ShowDialog();
+             frm_BuildStd.Dispose();
           }
 
           /// <summary>
@@ -974,20 +974,20 @@ namespace synoRix
                 // The byte encodes two grips as default*5 + alternate, in the order Key, Finger,
                 // Mouse, Column, Relaxed. For example, 13 = 2*5 + 3 gives Mouse default and Column
                 // alternate.
-                int iTmpNonOppPri = (int)non_opp_pri; ;
+                int iNonOppPri = (int)non_opp_pri; ;
                 // A value above 24 falls back to 1, which is Key default with Finger alternate. A
                 // value taken from a byte is never below 0.
-                if (iTmpNonOppPri > 24)//Between 0 and 24.
+                if (iNonOppPri > 24)//Between 0 and 24.
                 {
-                   iTmpNonOppPri = 1;
+                   iNonOppPri = 1;
                 }
-                else if (iTmpNonOppPri < 0)
+                else if (iNonOppPri < 0)
                 {
-                   iTmpNonOppPri = 1;
+                   iNonOppPri = 1;
                 }
                 // Setting one radio true relies on its group to uncheck the others. The clear
                 // method unchecks every radio in both groups.
-                switch (iTmpNonOppPri)
+                switch (iNonOppPri)
                 {
                    case 0:
                       rb_NonOppPriDft_Key.Checked = true;
@@ -1128,17 +1128,17 @@ namespace synoRix
                 // The same encoding as the non-opposed grips, with the order Tripod, Power,
                 // Trigger, PrecOpen, PrecClose. For example, 8 = 1*5 + 3 gives Power default and
                 // PrecOpen alternate.
-                int iTmpOppPri = (int)opp_pri;
+                int iOppPri = (int)opp_pri;
                 // A value above 24 falls back to 1, which is Tripod default with Power alternate.
-                if (iTmpOppPri > 24)//Between 0 and 24.
+                if (iOppPri > 24)//Between 0 and 24.
                 {
-                   iTmpOppPri = 1;
+                   iOppPri = 1;
                 }
-                else if (iTmpOppPri < 0)
+                else if (iOppPri < 0)
                 {
-                   iTmpOppPri = 1;
+                   iOppPri = 1;
                 }
-                switch (iTmpOppPri)
+                switch (iOppPri)
                 {
                    case 0:
                       rb_OppPriDft_Tripod.Checked = true;

@@ -18,11 +18,11 @@ namespace synoRix
             // chosen language too.
             if (Coms.Instance.boConnectedToHand)
             {
-                this.vConnectionStatusIndicator(true);
+                this.vConnectionStatusIndicator(RFSI_CONNECTED);
             }
             else
             {
-                this.vConnectionStatusIndicator(false);
+                this.vConnectionStatusIndicator(RFSI_DISCONECTED);
             }
             this.lbl_OppPriTitle.Text = LocRM.GetString("BBMAIN_OppPriTitle");
             this.lbl_OppPri_Default.Text = LocRM.GetString("BBMAIN_Default");
@@ -70,15 +70,15 @@ namespace synoRix
             // other value leaves the previous caption in place.
             switch (GlobalClass.Transducer)
             {
-                case 0:
+                case (byte)TransducersType.Electrode_Wet:
                     this.lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_Electrodes");
                     break;
 
-                case 1:
+                case (byte)TransducersType.Linear:
                     this.lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
                     break;
 
-                case 2:
+                case (byte)TransducersType.Electrode_FSR:
                     this.lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
                     break;
             }
@@ -96,7 +96,7 @@ namespace synoRix
             // The same split decides the electrode labels: plain A/B for single-site, A_B/B_A
             // pairings for dual-site. vSetOpenCloseStrategy applies the same rule when the mode
             // changes later.
-            if (GlobalClass.GlobalMode < 4)
+            if (GlobalClass.GlobalMode < Mode_4)
             {
                 this.rb_Electrode_A.Text = LocRM.GetString("BBMAIN_Elec_A");
                 this.rb_Electrode_B.Text = LocRM.GetString("BBMAIN_Elec_B");
@@ -140,7 +140,7 @@ namespace synoRix
             // GlobalMode below 4 means single-site control with four modes. 4 and above means
             // dual-site with two modes. The list must be rebuilt to match, or the SelectedIndex
             // values set below fall outside the items.
-            if (GlobalClass.GlobalMode < 4)
+            if (GlobalClass.GlobalMode < Mode_4)
             {
                 this.cb_Modes.Items.Clear();
                 this.cb_Modes.Items.Add(LocRM.GetString("BBMAIN_MODE_0"));
@@ -159,32 +159,32 @@ namespace synoRix
             // GlobalMode leaves the label and the selection unchanged.
             switch (GlobalClass.GlobalMode)
             {
-                case 0:
+                case Mode_0:
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode0GripInfo");
                     this.cb_Modes.SelectedIndex = 0;
                     break;
 
-                case 1:
+                case Mode_1:
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode1GripInfo");
                     this.cb_Modes.SelectedIndex = 1;
                     break;
 
-                case 2:
+                case Mode_2:
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode2GripInfo");
                     this.cb_Modes.SelectedIndex = 2;
                     break;
 
-                case 3:
+                case Mode_3:
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode3GripInfo");
                     this.cb_Modes.SelectedIndex = 3;
                     break;
 
-                case 4:
+                case Mode_4:
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode4GripInfo");
                     this.cb_Modes.SelectedIndex = 0;
                     break;
 
-                case 5:
+                case Mode_5:
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode5GripInfo");
                     this.cb_Modes.SelectedIndex = 1;
                     break;
@@ -199,11 +199,11 @@ namespace synoRix
         private void ReadDefaultParameters()
         {
             string dataPath = GlobalClass.dataPath;
-            string str2 = @"\Bin\DefaultParameters.xml";
+            string sRelativePath = @"\Bin\DefaultParameters.xml";
             // With a dataPath of "C:\App" this gives "C:\App\Bin\DefaultParameters.xml". The
             // separator comes from the literal, so dataPath must not end in a backslash.
-            string sXDocFileName = $"{dataPath}{str2}";
-            if (!this.vLoadDefaultParameters(sXDocFileName))
+            string sXDocFileName = $"{dataPath}{sRelativePath}";
+            if (!this.bLoadDefaultParameters(sXDocFileName))
             {
                 this.vSetDefaultParameters();
             }
@@ -211,7 +211,7 @@ namespace synoRix
 
         /// <summary>
         /// Built-in fallback values. They are assigned to the same globals, in the same order, as
-        /// vLoadDefaultParameters, so a new parameter needs adding in both places.
+        /// bLoadDefaultParameters, so a new parameter needs adding in both places.
         /// </summary>
         private void vSetDefaultParameters()
         {
@@ -250,7 +250,7 @@ namespace synoRix
         /// malformed XML, a missing tag or non-numeric text all end in the catch: an error box is
         /// shown and false is returned.
         /// </summary>
-        private bool vLoadDefaultParameters(string sXDocFileName)
+        private bool bLoadDefaultParameters(string sXDocFileName)
         {
             try
             {
@@ -268,52 +268,52 @@ namespace synoRix
                 // Each lookup takes the first matching element anywhere in the document, and later
                 // duplicates are ignored. A missing tag gives an empty list, and reading [0] from
                 // it throws into the catch.
-                XmlNodeList elementsByTagName = document.GetElementsByTagName("threshmax1");
-                XmlNodeList list2 = document.GetElementsByTagName("threshon");
-                XmlNodeList list3 = document.GetElementsByTagName("threshmax2");
-                XmlNodeList list4 = document.GetElementsByTagName("threshon2");
-                XmlNodeList list5 = document.GetElementsByTagName("coconspace");
-                XmlNodeList list6 = document.GetElementsByTagName("coconthreshold1");
-                XmlNodeList list7 = document.GetElementsByTagName("coconthreshold2");
-                XmlNodeList list8 = document.GetElementsByTagName("currenthigh");
-                XmlNodeList list9 = document.GetElementsByTagName("currentmedium");
+                XmlNodeList nodeListLoadThreshMax1 = document.GetElementsByTagName("threshmax1");
+                XmlNodeList nodeListLoadThreshOn = document.GetElementsByTagName("threshon");
+                XmlNodeList nodeListLoadThreshMax2 = document.GetElementsByTagName("threshmax2");
+                XmlNodeList nodeListLoadThreshOn2 = document.GetElementsByTagName("threshon2");
+                XmlNodeList nodeListLoadCoconSpace = document.GetElementsByTagName("coconspace");
+                XmlNodeList nodeListLoadCoconThreshold1 = document.GetElementsByTagName("coconthreshold1");
+                XmlNodeList nodeListLoadCoconThreshold2 = document.GetElementsByTagName("coconthreshold2");
+                XmlNodeList nodeListLoadCurrentHigh = document.GetElementsByTagName("currenthigh");
+                XmlNodeList nodeListLoadCurrentMedium = document.GetElementsByTagName("currentmedium");
                 // currentmedium and currentlow are looked up but never read. Only currenthigh sets
                 // the grip current.
-                XmlNodeList list10 = document.GetElementsByTagName("currentlow");
-                XmlNodeList list11 = document.GetElementsByTagName("changetimer");
-                XmlNodeList list12 = document.GetElementsByTagName("changedirtimer");
-                XmlNodeList list13 = document.GetElementsByTagName("dirchange");
-                XmlNodeList list14 = document.GetElementsByTagName("openmin");
-                XmlNodeList list15 = document.GetElementsByTagName("openmax");
-                XmlNodeList list16 = document.GetElementsByTagName("openlow");
-                XmlNodeList list17 = document.GetElementsByTagName("openupp");
-                XmlNodeList list18 = document.GetElementsByTagName("speedopen");
-                XmlNodeList list19 = document.GetElementsByTagName("speedclose");
-                XmlNodeList list20 = document.GetElementsByTagName("mode0invsig");
-                XmlNodeList list21 = document.GetElementsByTagName("threshold");
-                XmlNodeList list22 = document.GetElementsByTagName("defreset");
-                XmlNodeList list23 = document.GetElementsByTagName("bt_dongle_name");
-                XmlNodeList list24 = document.GetElementsByTagName("red_rf_dongle_name");
-                XmlNodeList list25 = document.GetElementsByTagName("black_rf_dongle_name");
-                XmlNodeList list26 = document.GetElementsByTagName("wmi_query");
+                XmlNodeList nodeListLoadCurrentLow = document.GetElementsByTagName("currentlow");
+                XmlNodeList nodeListLoadChangeTimer = document.GetElementsByTagName("changetimer");
+                XmlNodeList nodeListLoadChangeDirTimer = document.GetElementsByTagName("changedirtimer");
+                XmlNodeList nodeListLoadDirChange = document.GetElementsByTagName("dirchange");
+                XmlNodeList nodeListLoadOpenMin = document.GetElementsByTagName("openmin");
+                XmlNodeList nodeListLoadOpenMax = document.GetElementsByTagName("openmax");
+                XmlNodeList nodeListLoadOpenLow = document.GetElementsByTagName("openlow");
+                XmlNodeList nodeListLoadOpenUpp = document.GetElementsByTagName("openupp");
+                XmlNodeList nodeListLoadSpeedOpen = document.GetElementsByTagName("speedopen");
+                XmlNodeList nodeListLoadSpeedClose = document.GetElementsByTagName("speedclose");
+                XmlNodeList nodeListLoadMode0InvSig = document.GetElementsByTagName("mode0invsig");
+                XmlNodeList nodeListLoadThreshold = document.GetElementsByTagName("threshold");
+                XmlNodeList nodeListLoadDefReset = document.GetElementsByTagName("defreset");
+                XmlNodeList nodeListLoadBtDongleName = document.GetElementsByTagName("bt_dongle_name");
+                XmlNodeList nodeListLoadRedRfDongleName = document.GetElementsByTagName("red_rf_dongle_name");
+                XmlNodeList nodeListLoadBlackRfDongleName = document.GetElementsByTagName("black_rf_dongle_name");
+                XmlNodeList nodeListLoadWmiQuery = document.GetElementsByTagName("wmi_query");
                 // Values are assigned one at a time. If a later field fails, the fields before it
                 // keep the file values and the rest keep whatever they held before. The fallback
                 // in ReadDefaultParameters then overwrites all of them.
-                GlobalClass.GlobalThreshOn1 = Convert.ToInt32(list2[0].InnerText);
-                GlobalClass.GlobalThreshOn2 = Convert.ToInt32(list4[0].InnerText);
-                GlobalClass.GlobalThreshMax1 = Convert.ToInt32(elementsByTagName[0].InnerText);
-                GlobalClass.GlobalThreshMax2 = Convert.ToInt32(list3[0].InnerText);
-                GlobalClass.GlobalCoconThreshold1 = Convert.ToInt32(list6[0].InnerText);
-                GlobalClass.GlobalCoconThreshold2 = Convert.ToInt32(list7[0].InnerText);
-                GlobalClass.GlobalCoconSpace = Convert.ToInt32(list5[0].InnerText);
-                GlobalClass.GlobalOpenSpeed = Convert.ToInt32(list18[0].InnerText);
-                GlobalClass.GlobalCloseSpeed = Convert.ToInt32(list19[0].InnerText);
-                GlobalClass.GlobalGripCurrent = Convert.ToInt32(list8[0].InnerText);
-                GlobalClass.GlobalMode15SwBackTime = Convert.ToInt32(list12[0].InnerText);
-                GlobalClass.GlobalMode14SwTimeLim = Convert.ToInt32(list11[0].InnerText);
+                GlobalClass.GlobalThreshOn1 = Convert.ToInt32(nodeListLoadThreshOn[0].InnerText);
+                GlobalClass.GlobalThreshOn2 = Convert.ToInt32(nodeListLoadThreshOn2[0].InnerText);
+                GlobalClass.GlobalThreshMax1 = Convert.ToInt32(nodeListLoadThreshMax1[0].InnerText);
+                GlobalClass.GlobalThreshMax2 = Convert.ToInt32(nodeListLoadThreshMax2[0].InnerText);
+                GlobalClass.GlobalCoconThreshold1 = Convert.ToInt32(nodeListLoadCoconThreshold1[0].InnerText);
+                GlobalClass.GlobalCoconThreshold2 = Convert.ToInt32(nodeListLoadCoconThreshold2[0].InnerText);
+                GlobalClass.GlobalCoconSpace = Convert.ToInt32(nodeListLoadCoconSpace[0].InnerText);
+                GlobalClass.GlobalOpenSpeed = Convert.ToInt32(nodeListLoadSpeedOpen[0].InnerText);
+                GlobalClass.GlobalCloseSpeed = Convert.ToInt32(nodeListLoadSpeedClose[0].InnerText);
+                GlobalClass.GlobalGripCurrent = Convert.ToInt32(nodeListLoadCurrentHigh[0].InnerText);
+                GlobalClass.GlobalMode15SwBackTime = Convert.ToInt32(nodeListLoadChangeDirTimer[0].InnerText);
+                GlobalClass.GlobalMode14SwTimeLim = Convert.ToInt32(nodeListLoadChangeTimer[0].InnerText);
                 // Any integer above zero turns inversion on. Zero or a negative number turns it
                 // off.
-                if (Convert.ToInt32(list20[0].InnerText) > 0)
+                if (Convert.ToInt32(nodeListLoadMode0InvSig[0].InnerText) > 0)
                 {
                     GlobalClass.GlobalMode0InvertSignal = true;
                 }
@@ -323,19 +323,19 @@ namespace synoRix
                 }
                 // Convert.ToBoolean on a string accepts only "True" or "False", ignoring case. "1"
                 // or "0" throws and sends the whole load to the fallback.
-                GlobalClass.bDeferredReset = Convert.ToBoolean(list22[0].InnerText);
+                GlobalClass.bDeferredReset = Convert.ToBoolean(nodeListLoadDefReset[0].InnerText);
                 // The openlow/openupp and openmin/openmax tags feed the mode 1 dwell times and the
                 // mode 2 dwell settings respectively. The tag names do not match the field names.
-                GlobalClass.GlobalMode1OpenDwellTime = Convert.ToInt32(list16[0].InnerText);
-                GlobalClass.GlobalMode1CloseDwellTime = Convert.ToInt32(list17[0].InnerText);
-                GlobalClass.GlobalMode2DwellThresh = Convert.ToInt32(list14[0].InnerText);
-                GlobalClass.GlobalMode2DwellTime = Convert.ToInt32(list15[0].InnerText);
-                GlobalClass.GlobalMode3DirChangeTime = Convert.ToInt32(list13[0].InnerText);
-                GlobalClass.GlobalMode45FirstSigThresh = Convert.ToInt32(list21[0].InnerText);
-                GlobalClass.sBluetooth_Name = list23[0].InnerText;
-                GlobalClass.sRF_Name_RED = list24[0].InnerText;
-                GlobalClass.sRF_Name_BLK = list25[0].InnerText;
-                Coms.Instance.WMIQuery = list26[0].InnerText;
+                GlobalClass.GlobalMode1OpenDwellTime = Convert.ToInt32(nodeListLoadOpenLow[0].InnerText);
+                GlobalClass.GlobalMode1CloseDwellTime = Convert.ToInt32(nodeListLoadOpenUpp[0].InnerText);
+                GlobalClass.GlobalMode2DwellThresh = Convert.ToInt32(nodeListLoadOpenMin[0].InnerText);
+                GlobalClass.GlobalMode2DwellTime = Convert.ToInt32(nodeListLoadOpenMax[0].InnerText);
+                GlobalClass.GlobalMode3DirChangeTime = Convert.ToInt32(nodeListLoadDirChange[0].InnerText);
+                GlobalClass.GlobalMode45FirstSigThresh = Convert.ToInt32(nodeListLoadThreshold[0].InnerText);
+                GlobalClass.sBluetooth_Name = nodeListLoadBtDongleName[0].InnerText;
+                GlobalClass.sRF_Name_RED = nodeListLoadRedRfDongleName[0].InnerText;
+                GlobalClass.sRF_Name_BLK = nodeListLoadBlackRfDongleName[0].InnerText;
+                Coms.Instance.WMIQuery = nodeListLoadWmiQuery[0].InnerText;
             }
             catch
             {
@@ -481,7 +481,7 @@ namespace synoRix
             // Checking dual-site can raise rb_DualSite_CheckedChanged, which also applies the mode
             // 4 defaults and marks the settings as changed.
             this.rb_DualSite.Checked = true;
-            this.vSetOpenCloseStrategy(4);
+            this.vSetOpenCloseStrategy(Mode_4);
             this.rb_OppPriDft_Tripod.Checked = true;
             this.rb_OppPriAlt_Power.Checked = true;
             this.rb_NonOppPriDft_Key.Checked = true;
@@ -496,13 +496,13 @@ namespace synoRix
             this.rb_Electrode_A.Checked = true;
             this.cb_Beep.Checked = true;
             this.cb_Vibrate.Checked = true;
-            GlobalClass.Transducer = 0;
+            GlobalClass.Transducer = (byte)TransducersType.Electrode_Wet;
             GlobalClass.GlobalAutoGrip = 0;
             // Index 0 is mode 4 only when the list holds the dual-site items. The co-contraction
             // screen stays off until mode 5 is chosen.
             this.cb_Modes.SelectedIndex = 0;
             this.btn_CoconScreen.Enabled = false;
-            GlobalClass.GlobalMode = 4;
+            GlobalClass.GlobalMode = Mode_4;
             this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode4GripInfo");
         }
         /// <summary>
@@ -511,7 +511,7 @@ namespace synoRix
         /// </summary>
         private void vSetMode0Defaults()
         {
-            this.vSetOpenCloseStrategy(0);
+            this.vSetOpenCloseStrategy(Mode_0);
             this.rb_OppPriDft_Tripod.Checked = true;
             this.rb_OppPriAlt_Power.Checked = true;
             this.rb_NonOppPriDft_Key.Checked = true;
@@ -523,7 +523,7 @@ namespace synoRix
             this.rb_Proportional.Enabled = false;
             this.rb_Threshold.Enabled = true;
             this.rb_Threshold.Checked = true;
-            GlobalClass.GlobalMode = 0;
+            GlobalClass.GlobalMode = Mode_0;
             this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode0GripInfo");
         }
 
@@ -544,30 +544,30 @@ namespace synoRix
             this.rb_NonOppSecAlt_Mouse.Checked = true;
             switch (iMode)
             {
-                case 1:
+                case Mode_1:
                     this.rb_Proportional.Checked = true;
                     this.rb_Proportional.Enabled = true;
                     this.rb_Threshold.Enabled = false;
                     this.rb_Threshold.Checked = false;
-                    GlobalClass.GlobalMode = 1;
+                    GlobalClass.GlobalMode = Mode_1;
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode1GripInfo");
                     break;
 
-                case 2:
+                case Mode_2:
                     this.rb_Proportional.Enabled = true;
                     this.rb_Proportional.Checked = true;
                     this.rb_Threshold.Enabled = false;
                     this.rb_Threshold.Checked = false;
-                    GlobalClass.GlobalMode = 2;
+                    GlobalClass.GlobalMode = Mode_2;
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode2GripInfo");
                     break;
 
                 // Mode 3 enables both control types but checks neither, so the previous
                 // proportional or threshold choice is kept.
-                case 3:
+                case Mode_3:
                     this.rb_Proportional.Enabled = true;
                     this.rb_Threshold.Enabled = true;
-                    GlobalClass.GlobalMode = 3;
+                    GlobalClass.GlobalMode = Mode_3;
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode3GripInfo");
                     break;
             }
@@ -591,20 +591,20 @@ namespace synoRix
             this.rb_Threshold.Enabled = true;
             // Mode 5 is the only mode that enables the co-contraction screen. Mode 4 and
             // vSetDefault disable it.
-            if (iMode == 5)
+            if (iMode == Mode_5)
             {
                 // Setting SelectedIndex can raise cbMode_SelectedIndexChanged, because this method
                 // does not detach it.
                 this.cb_Modes.SelectedIndex = 1;
                 this.btn_CoconScreen.Enabled = true;
-                GlobalClass.GlobalMode = 5;
+                GlobalClass.GlobalMode = Mode_5;
                 this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode5GripInfo");
             }
             else
             {
                 this.cb_Modes.SelectedIndex = 0;
                 this.btn_CoconScreen.Enabled = false;
-                GlobalClass.GlobalMode = 4;
+                GlobalClass.GlobalMode = Mode_4;
                 this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode4GripInfo");
             }
         }
@@ -617,16 +617,16 @@ namespace synoRix
         {
             switch (iMode)
             {
-                case 4:
-                case 5:
+                case Mode_4:
+                case Mode_5:
                     this.rb_Electrode_A.Text = LocRM.GetString("BBMAIN_Elec_A_B");
                     this.rb_Electrode_B.Text = LocRM.GetString("BBMAIN_Elec_B_A");
                     break;
 
-                case 0:
-                case 1:
-                case 2:
-                case 3:
+                case Mode_0:
+                case Mode_1:
+                case Mode_2:
+                case Mode_3:
                     this.rb_Electrode_A.Text = LocRM.GetString("BBMAIN_Elec_A");
                     this.rb_Electrode_B.Text = LocRM.GetString("BBMAIN_Elec_B");
                     break;
@@ -642,14 +642,14 @@ namespace synoRix
             this.cb_Modes.Items.Clear();
             this.cb_Modes.Items.Add(LocRM.GetString("BBMAIN_MODE_4"));
             this.cb_Modes.Items.Add(LocRM.GetString("BBMAIN_MODE_5"));
-            if (iMode == 4)
+            if (iMode == Mode_4)
             {
-                GlobalClass.GlobalMode = 4;
+                GlobalClass.GlobalMode = Mode_4;
                 this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode4GripInfo");
             }
             else
             {
-                GlobalClass.GlobalMode = 5;
+                GlobalClass.GlobalMode = Mode_5;
                 this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode5GripInfo");
             }
         }
@@ -666,23 +666,23 @@ namespace synoRix
             this.cb_Modes.Items.Add(LocRM.GetString("BBMAIN_MODE_3"));
             switch (iMode)
             {
-                case 0:
-                    GlobalClass.GlobalMode = 0;
+                case Mode_0:
+                    GlobalClass.GlobalMode = Mode_0;
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode0GripInfo");
                     break;
 
-                case 1:
-                    GlobalClass.GlobalMode = 1;
+                case Mode_1:
+                    GlobalClass.GlobalMode = Mode_1;
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode1GripInfo");
                     break;
 
-                case 2:
-                    GlobalClass.GlobalMode = 2;
+                case Mode_2:
+                    GlobalClass.GlobalMode = Mode_2;
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode2GripInfo");
                     break;
 
-                case 3:
-                    GlobalClass.GlobalMode = 3;
+                case Mode_3:
+                    GlobalClass.GlobalMode = Mode_3;
                     this.lbl_GripChangeTxt.Text = LocRM.GetString("BBMAIN_Mode3GripInfo");
                     break;
             }
@@ -694,8 +694,8 @@ namespace synoRix
         /// </summary>
         private void rb_DualSite_CheckedChanged(object sender, EventArgs e)
         {
-            this.vSetDualSiteComboOptions(4);
-            this.vSetMode45Defaults(4);
+            this.vSetDualSiteComboOptions(Mode_4);
+            this.vSetMode45Defaults(Mode_4);
             // Selected after rebuilding the list, because the new list starts with no selection.
             // Position 0 is mode 4.
             this.cb_Modes.SelectedIndex = 0;
@@ -707,8 +707,8 @@ namespace synoRix
         /// </summary>
         private void rb_SingleSite_CheckedChanged(object sender, EventArgs e)
         {
-            this.vSetSingleSiteComboOptions(3);
-            this.vSetMode123Defaults(3);
+            this.vSetSingleSiteComboOptions(Mode_3);
+            this.vSetMode123Defaults(Mode_3);
             this.cb_Modes.SelectedIndex = 3;
             this.SettingsChanged();
         }

@@ -388,8 +388,7 @@ namespace synoRix
             base.WndProc(ref m);
             if (m.Msg == WM_DEVICECHANGE)
             {
-                int devType = (int)m.WParam;
-                switch (devType)
+                switch ((int)m.WParam)
                 {
                     case DBT_DEVICEARRIVAL:
                         Usb_DeviceAdded();
@@ -420,7 +419,7 @@ namespace synoRix
                         return;
                     }
                     sMsg = string.Format(LocRM.GetString("BBMAIN_USBRemove_1"),
-                             (object)sDisconectedDevice);
+                             sDisconectedDevice);
                     // The disconnect handling and the second message text apply only when the
                     // removed device is the port currently in use. The handler runs before the
                     // port is closed and the connected flag is cleared.
@@ -431,7 +430,7 @@ namespace synoRix
                         Coms.Instance.Close();
                         Coms.Instance.boConnectedToHand = false;
                         sMsg = string.Format(LocRM.GetString("BBMAIN_USBRemove_2"),
-                                             (object)sDisconectedDevice);
+                                             sDisconectedDevice);
                     }
                     USBDeviceRemovedEvent?.Invoke();
                     MessageBox.Show(sMsg,
@@ -478,7 +477,7 @@ namespace synoRix
                 {
                     USBDeviceAddedEvent?.Invoke();
                     bUsbMsg = true;
-                    MessageBox.Show(string.Format(LocRM.GetString("BBMAIN_USBAdded"), (object)sNewDevice),
+                    MessageBox.Show(string.Format(LocRM.GetString("BBMAIN_USBAdded"), sNewDevice),
                                     GlobalClass.sErrMsgTitle,
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Asterisk);
@@ -533,7 +532,7 @@ namespace synoRix
                 // unreduced mode. Below 4, the mode is the single-site index directly.
                 if (mode >= Mode_4)
                 {
-                    mode -= 4;
+                    mode -= Mode_4;
                     vSetDualSiteComboOptions(GlobalClass.GlobalMode);
                 }
                 else
@@ -601,7 +600,7 @@ namespace synoRix
                 // application closes.
                 MessageBox.Show(string.Format(ex +
                                               "There seems to be missing language files, cannot proceed.\n\nPlease contact EvvoDor Healthcare Products GmbH Group for support on this issue.",
-                    (object)""), GlobalClass.sErrMsgTitle,
+                    ""), GlobalClass.sErrMsgTitle,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
                 //Closing app
@@ -618,7 +617,6 @@ namespace synoRix
             {
                 if (Coms.Instance.boConnectedToHand == true && GlobalClass.settingschanged == true)
                 {
-                    string sMsg = LocRM.GetString("BBMAIN_ExitSendHand");
                     CustomMessageBox cm = new CustomMessageBox(LocRM.GetString("BBMAIN_ExitSendHand"),
                                                     LocRM.GetString("BBMAIN_ExitSafe"),
                                                     LocRM.GetString("BBMAIN_ExitDiscard"),

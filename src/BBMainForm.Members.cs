@@ -162,7 +162,7 @@ namespace synoRix
         /// Fills the four parameters a saved record carries with the ASCII bytes of the hand's
         /// serial number, model, firmware and hardware revisions.
         /// </summary>
-        private bool bAssembleParameter1()
+        private bool bAssembleParameters()
         {
             try
             {

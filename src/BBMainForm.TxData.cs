@@ -18,7 +18,7 @@ namespace synoRix
         //------------------------------------------------
         public bool bCollectTxData()
         {
-            int iTmp;
+            int iFieldValue;
 
             // Fills the block arrays in GlobalClass: 16 bytes in bDataBlock1, 7 in bDataBlock2 and
             // 11 in bDataBlock3. Block1, Block2 and Block3 get the same values as hex text,
@@ -81,7 +81,7 @@ namespace synoRix
                 switch (Mode)
                 {
                     case 0:
-                        if (GlobalClass.Transducer == 0) // Med´SA transducer selected
+                        if (GlobalClass.Transducer == (byte)TransducersType.Electrode_Wet) // Med´SA transducer selected
                         {
                             if (rb_Electrode_A.Checked == true)
                             {
@@ -92,7 +92,7 @@ namespace synoRix
                                 iSelection = 1;
                             }
                         }
-                        else if (GlobalClass.Transducer == 1) //Speectro Soft Transducer Selected
+                        else if (GlobalClass.Transducer == (byte)TransducersType.Linear) //Speectro Soft Transducer Selected
                         {
 
                             if (rb_Electrode_A.Checked == true)
@@ -104,7 +104,7 @@ namespace synoRix
                                 iSelection = 5;
                             }
                         }
-                        else if (GlobalClass.Transducer == 2)  //bebalance Transducer Selected
+                        else if (GlobalClass.Transducer == (byte)TransducersType.Electrode_FSR)  //bebalance Transducer Selected
                         {
                             if (rb_Electrode_A.Checked == true)
                             {
@@ -118,7 +118,7 @@ namespace synoRix
                         break;
                     case 1:
                     case 2:
-                        if (GlobalClass.Transducer == 0) // Med´SA transducer selected
+                        if (GlobalClass.Transducer == (byte)TransducersType.Electrode_Wet) // Med´SA transducer selected
                         {
                             if (rb_Electrode_A.Checked == true)
                             {
@@ -129,7 +129,7 @@ namespace synoRix
                                 iSelection = 3;
                             }
                         }
-                        else if (GlobalClass.Transducer == 1) //Speectro Soft Transducer Selected
+                        else if (GlobalClass.Transducer == (byte)TransducersType.Linear) //Speectro Soft Transducer Selected
                         {
 
                             if (rb_Electrode_A.Checked == true)
@@ -142,7 +142,7 @@ namespace synoRix
                             }
 
                         }
-                        else if (GlobalClass.Transducer == 2) //bebalance Transducer Selected
+                        else if (GlobalClass.Transducer == (byte)TransducersType.Electrode_FSR) //bebalance Transducer Selected
                         {
 
                             if (rb_Electrode_A.Checked == true)
@@ -162,7 +162,7 @@ namespace synoRix
                         // control sends the mode 0 codes (0/1), and proportional control sends the
                         // mode 1-2 codes (2/3). If neither radio is checked, the byte stays 0.
                         // Transducers 1 and 2 send the same codes here as in modes 1-2.
-                        if (GlobalClass.Transducer == 0 && rb_Threshold.Checked == true) // Med´SA transducer selected, threshold control
+                        if (GlobalClass.Transducer == (byte)TransducersType.Electrode_Wet && rb_Threshold.Checked == true) // Med´SA transducer selected, threshold control
                         {
                             if (rb_Electrode_A.Checked == true)
                             {
@@ -173,7 +173,7 @@ namespace synoRix
                                 iSelection = 1;
                             }
                         }
-                        else if (GlobalClass.Transducer == 0 && rb_Proportional.Checked == true) // Med´SA transducer selected, proportional control
+                        else if (GlobalClass.Transducer == (byte)TransducersType.Electrode_Wet && rb_Proportional.Checked == true) // Med´SA transducer selected, proportional control
                         {
 
                             if (rb_Electrode_A.Checked == true)
@@ -186,7 +186,7 @@ namespace synoRix
                             }
 
                         }
-                        else if (GlobalClass.Transducer == 1) //Speectro Soft Transducer Selected
+                        else if (GlobalClass.Transducer == (byte)TransducersType.Linear) //Speectro Soft Transducer Selected
                         {
                             if (rb_Electrode_A.Checked == true)
                             {
@@ -197,7 +197,7 @@ namespace synoRix
                                 iSelection = 7;
                             }
                         }
-                        else if (GlobalClass.Transducer == 2) //bebalance Transducer Selected
+                        else if (GlobalClass.Transducer == (byte)TransducersType.Electrode_FSR) //bebalance Transducer Selected
                         {
                             if (rb_Electrode_A.Checked == true)
                             {
@@ -226,109 +226,109 @@ namespace synoRix
                 // stays 0, the same code as Key/Key.
                 if (rb_NonOppPriDft_Key.Checked == true && rb_NonOppPriAlt_Key.Checked == true)
                 {
-                    i3rdByte = 0;
+                    i3rdByte = DFT_Key__ALT_Key;
                 }
 
                 if (rb_NonOppPriDft_Key.Checked == true && rb_NonOppPriAlt_Finger.Checked == true)
                 {
-                    i3rdByte = 1;
+                    i3rdByte = DFT_Key__ALT_Finger;
                 }
 
                 if (rb_NonOppPriDft_Key.Checked == true && rb_NonOppPriAlt_Mouse.Checked == true)
                 {
-                    i3rdByte = 2;
+                    i3rdByte = DFT_Key__ALT_Mouse;
                 }
                 if (rb_NonOppPriDft_Key.Checked == true && rb_NonOppPriAlt_Column.Checked == true)
                 {
-                    i3rdByte = 3;
+                    i3rdByte = DFT_Key__ALT_Column;
                 }
                 if (rb_NonOppPriDft_Key.Checked == true && rb_NonOppPriAlt_Relaxed.Checked == true)
                 {
-                    i3rdByte = 4;
+                    i3rdByte = DFT_Key__ALT_Relaxed;
                 }
 
                 if (rb_NonOppPriDft_Finger.Checked == true && rb_NonOppPriAlt_Key.Checked == true)
                 {
-                    i3rdByte = 5;
+                    i3rdByte = DFT_Finger__ALT_Key;
                 }
                 if (rb_NonOppPriDft_Finger.Checked == true && rb_NonOppPriAlt_Finger.Checked == true)
                 {
-                    i3rdByte = 6;
+                    i3rdByte = DFT_Finger__ALT_Finger;
                 }
                 if (rb_NonOppPriDft_Finger.Checked == true && rb_NonOppPriAlt_Mouse.Checked == true)
                 {
-                    i3rdByte = 7;
+                    i3rdByte = DFT_Finger__ALT_Mouse;
                 }
                 if (rb_NonOppPriDft_Finger.Checked == true && rb_NonOppPriAlt_Column.Checked == true)
                 {
-                    i3rdByte = 8;
+                    i3rdByte = DFT_Finger__ALT_Column;
                 }
                 if (rb_NonOppPriDft_Finger.Checked == true && rb_NonOppPriAlt_Relaxed.Checked == true)
                 {
-                    i3rdByte = 9;
+                    i3rdByte = DFT_Finger__ALT_Relaxed;
                 }
 
                 if (rb_NonOppPriDft_Mouse.Checked == true && rb_NonOppPriAlt_Key.Checked == true)
                 {
-                    i3rdByte = 10;
+                    i3rdByte = DFT_Mouse__ALT_Key;
                 }
                 if (rb_NonOppPriDft_Mouse.Checked == true && rb_NonOppPriAlt_Finger.Checked == true)
                 {
-                    i3rdByte = 11;
+                    i3rdByte = DFT_Mouse__ALT_Finger;
                 }
                 if (rb_NonOppPriDft_Mouse.Checked == true && rb_NonOppPriAlt_Mouse.Checked == true)
                 {
-                    i3rdByte = 12;
+                    i3rdByte = DFT_Mouse__ALT_Mouse;
                 }
                 if (rb_NonOppPriDft_Mouse.Checked == true && rb_NonOppPriAlt_Column.Checked == true)
                 {
-                    i3rdByte = 13;
+                    i3rdByte = DFT_Mouse__ALT_Column;
                 }
                 if (rb_NonOppPriDft_Mouse.Checked == true && rb_NonOppPriAlt_Relaxed.Checked == true)
                 {
-                    i3rdByte = 14;
+                    i3rdByte = DFT_Mouse__ALT_Relaxed;
                 }
 
                 if (rb_NonOppPriDft_Column.Checked == true && rb_NonOppPriAlt_Key.Checked == true)
                 {
-                    i3rdByte = 15;
+                    i3rdByte = DFT_Column__ALT_Key;
                 }
                 if (rb_NonOppPriDft_Column.Checked == true && rb_NonOppPriAlt_Finger.Checked == true)
                 {
-                    i3rdByte = 16;
+                    i3rdByte = DFT_Column__ALT_Finger;
                 }
                 if (rb_NonOppPriDft_Column.Checked == true && rb_NonOppPriAlt_Mouse.Checked == true)
                 {
-                    i3rdByte = 17;
+                    i3rdByte = DFT_Column__ALT_Mouse;
                 }
                 if (rb_NonOppPriDft_Column.Checked == true && rb_NonOppPriAlt_Column.Checked == true)
                 {
-                    i3rdByte = 18;
+                    i3rdByte = DFT_Column__ALT_Column;
                 }
                 if (rb_NonOppPriDft_Column.Checked == true && rb_NonOppPriAlt_Relaxed.Checked == true)
                 {
-                    i3rdByte = 19;
+                    i3rdByte = DFT_Column__ALT_Relaxed;
                 }
 
                 if (rb_NonOppPriDft_Relaxed.Checked == true && rb_NonOppPriAlt_Key.Checked == true)
                 {
-                    i3rdByte = 20;
+                    i3rdByte = DFT_Relaxed__ALT_Key;
                 }
                 if (rb_NonOppPriDft_Relaxed.Checked == true && rb_NonOppPriAlt_Finger.Checked == true)
                 {
-                    i3rdByte = 21;
+                    i3rdByte = DFT_Relaxed__ALT_Finger;
                 }
                 if (rb_NonOppPriDft_Relaxed.Checked == true && rb_NonOppPriAlt_Mouse.Checked == true)
                 {
-                    i3rdByte = 22;
+                    i3rdByte = DFT_Relaxed__ALT_Mouse;
                 }
                 if (rb_NonOppPriDft_Relaxed.Checked == true && rb_NonOppPriAlt_Column.Checked == true)
                 {
-                    i3rdByte = 23;
+                    i3rdByte = DFT_Relaxed__ALT_Column;
                 }
                 if (rb_NonOppPriDft_Relaxed.Checked == true && rb_NonOppPriAlt_Relaxed.Checked == true)
                 {
-                    i3rdByte = 24;
+                    i3rdByte = DFT_Relaxed__ALT_Relaxed;
                 }
 
                 Block1 += i3rdByte.ToString("X2");
@@ -342,109 +342,109 @@ namespace synoRix
                 // Column, Relaxed. Default Finger (1) with alternative Relaxed (4) gives 9.
                 if (rb_NonOppSecDft_Key.Checked == true && rb_NonOppSecAlt_Key.Checked == true)
                 {
-                    i4thByte = 0;
+                    i4thByte = DFT_Key__ALT_Key;
                 }
 
                 if (rb_NonOppSecDft_Key.Checked == true && rb_NonOppSecAlt_Finger.Checked == true)
                 {
-                    i4thByte = 1;
+                    i4thByte = DFT_Key__ALT_Finger;
                 }
 
                 if (rb_NonOppSecDft_Key.Checked == true && rb_NonOppSecAlt_Mouse.Checked == true)
                 {
-                    i4thByte = 2;
+                    i4thByte = DFT_Key__ALT_Mouse;
                 }
                 if (rb_NonOppSecDft_Key.Checked == true && rb_NonOppSecAlt_Column.Checked == true)
                 {
-                    i4thByte = 3;
+                    i4thByte = DFT_Key__ALT_Column;
                 }
                 if (rb_NonOppSecDft_Key.Checked == true && rb_NonOppSecAlt_Relaxed.Checked == true)
                 {
-                    i4thByte = 4;
+                    i4thByte = DFT_Key__ALT_Relaxed;
                 }
 
                 if (rb_NonOppSecDft_Finger.Checked == true && rb_NonOppSecAlt_Key.Checked == true)
                 {
-                    i4thByte = 5;
+                    i4thByte = DFT_Finger__ALT_Key;
                 }
                 if (rb_NonOppSecDft_Finger.Checked == true && rb_NonOppSecAlt_Finger.Checked == true)
                 {
-                    i4thByte = 6;
+                    i4thByte = DFT_Finger__ALT_Finger;
                 }
                 if (rb_NonOppSecDft_Finger.Checked == true && rb_NonOppSecAlt_Mouse.Checked == true)
                 {
-                    i4thByte = 7;
+                    i4thByte = DFT_Finger__ALT_Mouse;
                 }
                 if (rb_NonOppSecDft_Finger.Checked == true && rb_NonOppSecAlt_Column.Checked == true)
                 {
-                    i4thByte = 8;
+                    i4thByte = DFT_Finger__ALT_Column;
                 }
                 if (rb_NonOppSecDft_Finger.Checked == true && rb_NonOppSecAlt_Relaxed.Checked == true)
                 {
-                    i4thByte = 9;
+                    i4thByte = DFT_Finger__ALT_Relaxed;
                 }
 
                 if (rb_NonOppSecDft_Mouse.Checked == true && rb_NonOppSecAlt_Key.Checked == true)
                 {
-                    i4thByte = 10;
+                    i4thByte = DFT_Mouse__ALT_Key;
                 }
                 if (rb_NonOppSecDft_Mouse.Checked == true && rb_NonOppSecAlt_Finger.Checked == true)
                 {
-                    i4thByte = 11;
+                    i4thByte = DFT_Mouse__ALT_Finger;
                 }
                 if (rb_NonOppSecDft_Mouse.Checked == true && rb_NonOppSecAlt_Mouse.Checked == true)
                 {
-                    i4thByte = 12;
+                    i4thByte = DFT_Mouse__ALT_Mouse;
                 }
                 if (rb_NonOppSecDft_Mouse.Checked == true && rb_NonOppSecAlt_Column.Checked == true)
                 {
-                    i4thByte = 13;
+                    i4thByte = DFT_Mouse__ALT_Column;
                 }
                 if (rb_NonOppSecDft_Mouse.Checked == true && rb_NonOppSecAlt_Relaxed.Checked == true)
                 {
-                    i4thByte = 14;
+                    i4thByte = DFT_Mouse__ALT_Relaxed;
                 }
 
                 if (rb_NonOppSecDft_Column.Checked == true && rb_NonOppSecAlt_Key.Checked == true)
                 {
-                    i4thByte = 15;
+                    i4thByte = DFT_Column__ALT_Key;
                 }
                 if (rb_NonOppSecDft_Column.Checked == true && rb_NonOppSecAlt_Finger.Checked == true)
                 {
-                    i4thByte = 16;
+                    i4thByte = DFT_Column__ALT_Finger;
                 }
                 if (rb_NonOppSecDft_Column.Checked == true && rb_NonOppSecAlt_Mouse.Checked == true)
                 {
-                    i4thByte = 17;
+                    i4thByte = DFT_Column__ALT_Mouse;
                 }
                 if (rb_NonOppSecDft_Column.Checked == true && rb_NonOppSecAlt_Column.Checked == true)
                 {
-                    i4thByte = 18;
+                    i4thByte = DFT_Column__ALT_Column;
                 }
                 if (rb_NonOppSecDft_Column.Checked == true && rb_NonOppSecAlt_Relaxed.Checked == true)
                 {
-                    i4thByte = 19;
+                    i4thByte = DFT_Column__ALT_Relaxed;
                 }
 
                 if (rb_NonOppSecDft_Relaxed.Checked == true && rb_NonOppSecAlt_Key.Checked == true)
                 {
-                    i4thByte = 20;
+                    i4thByte = DFT_Relaxed__ALT_Key;
                 }
                 if (rb_NonOppSecDft_Relaxed.Checked == true && rb_NonOppSecAlt_Finger.Checked == true)
                 {
-                    i4thByte = 21;
+                    i4thByte = DFT_Relaxed__ALT_Finger;
                 }
                 if (rb_NonOppSecDft_Relaxed.Checked == true && rb_NonOppSecAlt_Mouse.Checked == true)
                 {
-                    i4thByte = 22;
+                    i4thByte = DFT_Relaxed__ALT_Mouse;
                 }
                 if (rb_NonOppSecDft_Relaxed.Checked == true && rb_NonOppSecAlt_Column.Checked == true)
                 {
-                    i4thByte = 23;
+                    i4thByte = DFT_Relaxed__ALT_Column;
                 }
                 if (rb_NonOppSecDft_Relaxed.Checked == true && rb_NonOppSecAlt_Relaxed.Checked == true)
                 {
-                    i4thByte = 24;
+                    i4thByte = DFT_Relaxed__ALT_Relaxed;
                 }
 
                 Block1 += i4thByte.ToString("X2");
@@ -461,109 +461,109 @@ namespace synoRix
                 // Tripod/Tripod.
                 if (rb_OppPriDft_Tripod.Checked == true && rb_OppPriAlt_Tripod.Checked == true)
                 {
-                    i5thByte = 0;
+                    i5thByte = DFT_Tripod__ALT_Tripod;
                 }
 
                 if (rb_OppPriDft_Tripod.Checked == true && rb_OppPriAlt_Power.Checked == true)
                 {
-                    i5thByte = 1;
+                    i5thByte = DFT_Tripod__ALT_Power;
                 }
 
                 if (rb_OppPriDft_Tripod.Checked == true && rb_OppPriAlt_Trigger.Checked == true)
                 {
-                    i5thByte = 2;
+                    i5thByte = DFT_Tripod__ALT_Trigger;
                 }
                 if (rb_OppPriDft_Tripod.Checked == true && rb_OppPriAlt_PrecOpen.Checked == true)
                 {
-                    i5thByte = 3;
+                    i5thByte = DFT_Tripod__ALT_Precision_OPEN;
                 }
                 if (rb_OppPriDft_Tripod.Checked == true && rb_OppPriAlt_PrecClose.Checked == true)
                 {
-                    i5thByte = 4;
+                    i5thByte = DFT_Tripod__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppPriDft_Power.Checked == true && rb_OppPriAlt_Tripod.Checked == true)
                 {
-                    i5thByte = 5;
+                    i5thByte = DFT_Power__ALT_Tripod;
                 }
                 if (rb_OppPriDft_Power.Checked == true && rb_OppPriAlt_Power.Checked == true)
                 {
-                    i5thByte = 6;
+                    i5thByte = DFT_Power__ALT_Power;
                 }
                 if (rb_OppPriDft_Power.Checked == true && rb_OppPriAlt_Trigger.Checked == true)
                 {
-                    i5thByte = 7;
+                    i5thByte = DFT_Power__ALT_Trigger;
                 }
                 if (rb_OppPriDft_Power.Checked == true && rb_OppPriAlt_PrecOpen.Checked == true)
                 {
-                    i5thByte = 8;
+                    i5thByte = DFT_Power__ALT_Precision_OPEN;
                 }
                 if (rb_OppPriDft_Power.Checked == true && rb_OppPriAlt_PrecClose.Checked == true)
                 {
-                    i5thByte = 9;
+                    i5thByte = DFT_Power__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppPriDft_Trigger.Checked == true && rb_OppPriAlt_Tripod.Checked == true)
                 {
-                    i5thByte = 10;
+                    i5thByte = DFT_Trigger__ALT_Tripod;
                 }
                 if (rb_OppPriDft_Trigger.Checked == true && rb_OppPriAlt_Power.Checked == true)
                 {
-                    i5thByte = 11;
+                    i5thByte = DFT_Trigger__ALT_Power;
                 }
                 if (rb_OppPriDft_Trigger.Checked == true && rb_OppPriAlt_Trigger.Checked == true)
                 {
-                    i5thByte = 12;
+                    i5thByte = DFT_Trigger__ALT_Trigger;
                 }
                 if (rb_OppPriDft_Trigger.Checked == true && rb_OppPriAlt_PrecOpen.Checked == true)
                 {
-                    i5thByte = 13;
+                    i5thByte = DFT_Trigger__ALT_Precision_OPEN;
                 }
                 if (rb_OppPriDft_Trigger.Checked == true && rb_OppPriAlt_PrecClose.Checked == true)
                 {
-                    i5thByte = 14;
+                    i5thByte = DFT_Trigger__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppPriDft_PrecOpen.Checked == true && rb_OppPriAlt_Tripod.Checked == true)
                 {
-                    i5thByte = 15;
+                    i5thByte = DFT_Precision_OPEN__ALT_Tripod;
                 }
                 if (rb_OppPriDft_PrecOpen.Checked == true && rb_OppPriAlt_Power.Checked == true)
                 {
-                    i5thByte = 16;
+                    i5thByte = DFT_Precision_OPEN__ALT_Power;
                 }
                 if (rb_OppPriDft_PrecOpen.Checked == true && rb_OppPriAlt_Trigger.Checked == true)
                 {
-                    i5thByte = 17;
+                    i5thByte = DFT_Precision_OPEN__ALT_Trigger;
                 }
                 if (rb_OppPriDft_PrecOpen.Checked == true && rb_OppPriAlt_PrecOpen.Checked == true)
                 {
-                    i5thByte = 18;
+                    i5thByte = DFT_Precision_OPEN__ALT_Precision_OPEN;
                 }
                 if (rb_OppPriDft_PrecOpen.Checked == true && rb_OppPriAlt_PrecClose.Checked == true)
                 {
-                    i5thByte = 19;
+                    i5thByte = DFT_Precision_OPEN__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppPriDft_PrecClose.Checked == true && rb_OppPriAlt_Tripod.Checked == true)
                 {
-                    i5thByte = 20;
+                    i5thByte = DFT_Precision_CLOSE__ALT_Tripod;
                 }
                 if (rb_OppPriDft_PrecClose.Checked == true && rb_OppPriAlt_Power.Checked == true)
                 {
-                    i5thByte = 21;
+                    i5thByte = DFT_Precision_CLOSE__ALT_Power;
                 }
                 if (rb_OppPriDft_PrecClose.Checked == true && rb_OppPriAlt_Trigger.Checked == true)
                 {
-                    i5thByte = 22;
+                    i5thByte = DFT_Precision_CLOSE_ALT_Trigger;
                 }
                 if (rb_OppPriDft_PrecClose.Checked == true && rb_OppPriAlt_PrecOpen.Checked == true)
                 {
-                    i5thByte = 23;
+                    i5thByte = DFT_Precision_CLOSE__ALT_Precision_OPEN;
                 }
                 if (rb_OppPriDft_PrecClose.Checked == true && rb_OppPriAlt_PrecClose.Checked == true)
                 {
-                    i5thByte = 24;
+                    i5thByte = DFT_Precision_CLOSE__ALT_Precision_CLOSE;
                 }
 
                 GlobalClass.bDataBlock1[4] = (byte)i5thByte;
@@ -577,109 +577,109 @@ namespace synoRix
                 // Trigger (2) gives 22.
                 if (rb_OppSecDft_Tripod.Checked == true && rb_OppSecAlt_Tripod.Checked == true)
                 {
-                    i6thByte = 0;
+                    i6thByte = DFT_Tripod__ALT_Tripod;
                 }
 
                 if (rb_OppSecDft_Tripod.Checked == true && rb_OppSecAlt_Power.Checked == true)
                 {
-                    i6thByte = 1;
+                    i6thByte = DFT_Tripod__ALT_Power;
                 }
 
                 if (rb_OppSecDft_Tripod.Checked == true && rb_OppSecAlt_Trigger.Checked == true)
                 {
-                    i6thByte = 2;
+                    i6thByte = DFT_Tripod__ALT_Trigger;
                 }
                 if (rb_OppSecDft_Tripod.Checked == true && rb_OppSecAlt_PrecOpen.Checked == true)
                 {
-                    i6thByte = 3;
+                    i6thByte = DFT_Tripod__ALT_Precision_OPEN;
                 }
                 if (rb_OppSecDft_Tripod.Checked == true && rb_OppSecAlt_PrecClose.Checked == true)
                 {
-                    i6thByte = 4;
+                    i6thByte = DFT_Tripod__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppSecDft_Power.Checked == true && rb_OppSecAlt_Tripod.Checked == true)
                 {
-                    i6thByte = 5;
+                    i6thByte = DFT_Power__ALT_Tripod;
                 }
                 if (rb_OppSecDft_Power.Checked == true && rb_OppSecAlt_Power.Checked == true)
                 {
-                    i6thByte = 6;
+                    i6thByte = DFT_Power__ALT_Power;
                 }
                 if (rb_OppSecDft_Power.Checked == true && rb_OppSecAlt_Trigger.Checked == true)
                 {
-                    i6thByte = 7;
+                    i6thByte = DFT_Power__ALT_Trigger;
                 }
                 if (rb_OppSecDft_Power.Checked == true && rb_OppSecAlt_PrecOpen.Checked == true)
                 {
-                    i6thByte = 8;
+                    i6thByte = DFT_Power__ALT_Precision_OPEN;
                 }
                 if (rb_OppSecDft_Power.Checked == true && rb_OppSecAlt_PrecClose.Checked == true)
                 {
-                    i6thByte = 9;
+                    i6thByte = DFT_Power__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppSecDft_Trigger.Checked == true && rb_OppSecAlt_Tripod.Checked == true)
                 {
-                    i6thByte = 10;
+                    i6thByte = DFT_Trigger__ALT_Tripod;
                 }
                 if (rb_OppSecDft_Trigger.Checked == true && rb_OppSecAlt_Power.Checked == true)
                 {
-                    i6thByte = 11;
+                    i6thByte = DFT_Trigger__ALT_Power;
                 }
                 if (rb_OppSecDft_Trigger.Checked == true && rb_OppSecAlt_Trigger.Checked == true)
                 {
-                    i6thByte = 12;
+                    i6thByte = DFT_Trigger__ALT_Trigger;
                 }
                 if (rb_OppSecDft_Trigger.Checked == true && rb_OppSecAlt_PrecOpen.Checked == true)
                 {
-                    i6thByte = 13;
+                    i6thByte = DFT_Trigger__ALT_Precision_OPEN;
                 }
                 if (rb_OppSecDft_Trigger.Checked == true && rb_OppSecAlt_PrecClose.Checked == true)
                 {
-                    i6thByte = 14;
+                    i6thByte = DFT_Trigger__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppSecDft_PrecOpen.Checked == true && rb_OppSecAlt_Tripod.Checked == true)
                 {
-                    i6thByte = 15;
+                    i6thByte = DFT_Precision_OPEN__ALT_Tripod;
                 }
                 if (rb_OppSecDft_PrecOpen.Checked == true && rb_OppSecAlt_Power.Checked == true)
                 {
-                    i6thByte = 16;
+                    i6thByte = DFT_Precision_OPEN__ALT_Power;
                 }
                 if (rb_OppSecDft_PrecOpen.Checked == true && rb_OppSecAlt_Trigger.Checked == true)
                 {
-                    i6thByte = 17;
+                    i6thByte = DFT_Precision_OPEN__ALT_Trigger;
                 }
                 if (rb_OppSecDft_PrecOpen.Checked == true && rb_OppSecAlt_PrecOpen.Checked == true)
                 {
-                    i6thByte = 18;
+                    i6thByte = DFT_Precision_OPEN__ALT_Precision_OPEN;
                 }
                 if (rb_OppSecDft_PrecOpen.Checked == true && rb_OppSecAlt_PrecClose.Checked == true)
                 {
-                    i6thByte = 19;
+                    i6thByte = DFT_Precision_OPEN__ALT_Precision_CLOSE;
                 }
 
                 if (rb_OppSecDft_PrecClose.Checked == true && rb_OppSecAlt_Tripod.Checked == true)
                 {
-                    i6thByte = 20;
+                    i6thByte = DFT_Precision_CLOSE__ALT_Tripod;
                 }
                 if (rb_OppSecDft_PrecClose.Checked == true && rb_OppSecAlt_Power.Checked == true)
                 {
-                    i6thByte = 21;
+                    i6thByte = DFT_Precision_CLOSE__ALT_Power;
                 }
                 if (rb_OppSecDft_PrecClose.Checked == true && rb_OppSecAlt_Trigger.Checked == true)
                 {
-                    i6thByte = 22;
+                    i6thByte = DFT_Precision_CLOSE_ALT_Trigger;
                 }
                 if (rb_OppSecDft_PrecClose.Checked == true && rb_OppSecAlt_PrecOpen.Checked == true)
                 {
-                    i6thByte = 23;
+                    i6thByte = DFT_Precision_CLOSE__ALT_Precision_OPEN;
                 }
                 if (rb_OppSecDft_PrecClose.Checked == true && rb_OppSecAlt_PrecClose.Checked == true)
                 {
-                    i6thByte = 24;
+                    i6thByte = DFT_Precision_CLOSE__ALT_Precision_CLOSE;
                 }
 
                 Block1 += i6thByte.ToString("X2");
@@ -688,28 +688,28 @@ namespace synoRix
                 //-------------------------------------
                 // 7th byte Grip Current (mA)
                 //-------------------------------------
-                iTmp = GlobalClass.GlobalGripCurrent;
+                iFieldValue = GlobalClass.GlobalGripCurrent;
 
                 // "X2" sets a minimum of two digits but never truncates, while the cast keeps only
                 // the low 8 bits. For the text and the byte to agree, the value must stay within
                 // 0-255. For example, 300 would print as "12C" while 0x2C is sent.
-                Block1 += iTmp.ToString("X2");
-                GlobalClass.bDataBlock1[6] = (byte)iTmp;
+                Block1 += iFieldValue.ToString("X2");
+                GlobalClass.bDataBlock1[6] = (byte)iFieldValue;
 
                 //-------------------------------------
                 // 8th byte Opening Speed
                 //-------------------------------------
-                iTmp = GlobalClass.GlobalOpenSpeed;
+                iFieldValue = GlobalClass.GlobalOpenSpeed;
                 // "X" padded to two digits gives the same text as "X2" for values 0-255.
-                Block1 += iTmp.ToString("X").PadLeft(2, '0');
-                GlobalClass.bDataBlock1[7] = (byte)iTmp;
+                Block1 += iFieldValue.ToString("X").PadLeft(2, '0');
+                GlobalClass.bDataBlock1[7] = (byte)iFieldValue;
 
                 //-------------------------------------
                 // 9th byte Closing Speed
                 //-------------------------------------
-                iTmp = GlobalClass.GlobalCloseSpeed;
-                Block1 += iTmp.ToString("X2").PadLeft(2, '0');
-                GlobalClass.bDataBlock1[8] = (byte)iTmp;
+                iFieldValue = GlobalClass.GlobalCloseSpeed;
+                Block1 += iFieldValue.ToString("X2").PadLeft(2, '0');
+                GlobalClass.bDataBlock1[8] = (byte)iFieldValue;
 
                 //-------------------------------------
                 // 10th byte transducer type:
@@ -722,15 +722,15 @@ namespace synoRix
                 // sent as 2 and transducer 2 is sent as 1, as the table above lists. Transducer 0,
                 // and any value not matched, is sent as 0. The electrode selection codes in the
                 // 2nd byte use the GlobalClass.Transducer numbering, not this one.
-                if (GlobalClass.Transducer == 0)
+                if (GlobalClass.Transducer == (byte)TransducersType.Electrode_Wet)
                 {
                     iTransducerType = 0;
                 }
-                if (GlobalClass.Transducer == 2)
+                if (GlobalClass.Transducer == (byte)TransducersType.Electrode_FSR)
                 {
                     iTransducerType = 1;
                 }
-                if (GlobalClass.Transducer == 1)
+                if (GlobalClass.Transducer == (byte)TransducersType.Linear)
                 {
                     iTransducerType = 2;
                 }
@@ -743,7 +743,7 @@ namespace synoRix
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
                 int iThreshOn1 = GlobalClass.GlobalThreshOn1;
-                if (GlobalClass.Transducer == 1)
+                if (GlobalClass.Transducer == (byte)TransducersType.Linear)
                 {
                     // Only the sent byte and the log get the halved value; the shared field keeps
                     // the value entered, so every call sends the same byte. A value of 200 is
@@ -759,9 +759,9 @@ namespace synoRix
                     }
                 }
 
-                iTmp = iThreshOn1;
-                Block1 += iTmp.ToString("X2");
-                GlobalClass.bDataBlock1[10] = (byte)iTmp;
+                iFieldValue = iThreshOn1;
+                Block1 += iFieldValue.ToString("X2");
+                GlobalClass.bDataBlock1[10] = (byte)iFieldValue;
 
                 //-------------------------------------------
                 // 12th byte - Electrode A Threshold MAX
@@ -769,7 +769,7 @@ namespace synoRix
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
                 int iThreshMax1 = GlobalClass.GlobalThreshMax1;
-                if (GlobalClass.Transducer == 1)
+                if (GlobalClass.Transducer == (byte)TransducersType.Linear)
                 {
                     // Same rule as for Electrode A Threshold On: only the sent value is halved,
                     // then clamped at 0.
@@ -781,9 +781,9 @@ namespace synoRix
                     }
                 }
 
-                iTmp = iThreshMax1;
-                Block1 += iTmp.ToString("X2");
-                GlobalClass.bDataBlock1[11] = (byte)iTmp;
+                iFieldValue = iThreshMax1;
+                Block1 += iFieldValue.ToString("X2");
+                GlobalClass.bDataBlock1[11] = (byte)iFieldValue;
 
                 //-------------------------------------------
                 // 13th byte - Electrode B Threshold On
@@ -791,7 +791,7 @@ namespace synoRix
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
                 int iThreshOn2 = GlobalClass.GlobalThreshOn2;
-                if (GlobalClass.Transducer == 1)
+                if (GlobalClass.Transducer == (byte)TransducersType.Linear)
                 {
                     // Same rule as for Electrode A Threshold On: only the sent value is halved,
                     // then clamped at 0.
@@ -802,9 +802,9 @@ namespace synoRix
                         iThreshOn2 = 0;
                     }
                 }
-                iTmp = iThreshOn2;
-                Block1 += iTmp.ToString("X2");
-                GlobalClass.bDataBlock1[12] = (byte)iTmp;
+                iFieldValue = iThreshOn2;
+                Block1 += iFieldValue.ToString("X2");
+                GlobalClass.bDataBlock1[12] = (byte)iFieldValue;
 
                 //-------------------------------------------
                 // 14th byte - Electrode B Threshold MAX
@@ -812,7 +812,7 @@ namespace synoRix
                 // Divide by 2 in case transducer 1 is selected
                 //-------------------------------------------
                 int iThreshMax2 = GlobalClass.GlobalThreshMax2;
-                if (GlobalClass.Transducer == 1)
+                if (GlobalClass.Transducer == (byte)TransducersType.Linear)
                 {
                     // Same rule as for Electrode A Threshold On: only the sent value is halved,
                     // then clamped at 0.
@@ -823,9 +823,9 @@ namespace synoRix
                         iThreshMax2 = 0;
                     }
                 }
-                iTmp = iThreshMax2;
-                Block1 += iTmp.ToString("X2");
-                GlobalClass.bDataBlock1[13] = (byte)iTmp;
+                iFieldValue = iThreshMax2;
+                Block1 += iFieldValue.ToString("X2");
+                GlobalClass.bDataBlock1[13] = (byte)iFieldValue;
 
                 //-------------------------------------------
                 // 15th byte - Beeper
@@ -865,18 +865,18 @@ namespace synoRix
                 // 1st Byte - Switch Back time for modes 1,2,3,4,5 (ms)
                 //-------------------------------------
                 Block2 = "";
-                iTmp = GlobalClass.GlobalMode15SwBackTime;
-                Block2 += iTmp.ToString("X2").PadLeft(2, '0');
-                GlobalClass.bDataBlock2[0] = (byte)iTmp;
+                iFieldValue = GlobalClass.GlobalMode15SwBackTime;
+                Block2 += iFieldValue.ToString("X2").PadLeft(2, '0');
+                GlobalClass.bDataBlock2[0] = (byte)iFieldValue;
 
                 //-------------------------------------
                 // 2nd-3rd Bytes - Mode 1,2,3,4 - Switch Time Limit (ms)
                 //-------------------------------------          
-                iTmp = GlobalClass.GlobalMode14SwTimeLim;
+                iFieldValue = GlobalClass.GlobalMode14SwTimeLim;
                 // This field is sent big-endian, high byte first. 1500 ms becomes the text "05DC"
                 // and the bytes 0x05, 0xDC. Only 0-65535 fits the two bytes and the four text
                 // digits.
-                Block2 += iTmp.ToString("X2").PadLeft(4, '0');
+                Block2 += iFieldValue.ToString("X2").PadLeft(4, '0');
                 GlobalClass.bDataBlock2[1] = (byte)(GlobalClass.GlobalMode14SwTimeLim >> 8);
                 GlobalClass.bDataBlock2[2] = (byte)(GlobalClass.GlobalMode14SwTimeLim);
 
@@ -919,37 +919,37 @@ namespace synoRix
                 // bit 1  1 - enable deferred reset (PC implementation only)
                 //        0 - default
                 //-------------------------------------------------
-                int iFinalResult = 0;
+                int iBitMask = 0;
 
                 // Each flag adds its own bit, and each part is also kept separately for the log.
                 // Invert signal together with external control gives 1 | 4 = 5 (0x05), and
                 // deferred reset alone gives 2.
-                int tmpresult1 = 0;
+                int iInvertSignalBit = 0;
                 if (GlobalClass.GlobalMode0InvertSignal == true)
                 {
-                    tmpresult1 = tmpresult1 | 1;
+                    iInvertSignalBit = iInvertSignalBit | 1;
                 }
-                iFinalResult = iFinalResult | tmpresult1;
+                iBitMask = iBitMask | iInvertSignalBit;
 
-                int tmpresult2 = 0;
+                int iDeferredResetBit = 0;
                 if (GlobalClass.bDeferredReset == true)
                 {
-                    tmpresult2 = tmpresult2 | 2;
+                    iDeferredResetBit = iDeferredResetBit | 2;
                 }
-                iFinalResult = iFinalResult | tmpresult2;
+                iBitMask = iBitMask | iDeferredResetBit;
 
                 //-------------------------------------------------
                 // bit 2  1 - External control mode (default=0)
                 //-------------------------------------------------
-                int tmpresult3 = 0;
+                int iExternalControlBit = 0;
                 if (GlobalClass.bExternalControl == true)
                 {
-                    tmpresult3 = tmpresult3 | 4;
+                    iExternalControlBit = iExternalControlBit | 4;
                 }
-                iFinalResult = iFinalResult | tmpresult3;
+                iBitMask = iBitMask | iExternalControlBit;
 
-                Block2 += iFinalResult.ToString("X2");
-                GlobalClass.bDataBlock2[6] = (byte)iFinalResult;
+                Block2 += iBitMask.ToString("X2");
+                GlobalClass.bDataBlock2[6] = (byte)iBitMask;
 
                 //-------------------------------------
                 // block 3 - Mode 1 Open Dwell Time (first byte)
@@ -1024,7 +1024,7 @@ namespace synoRix
                 // This runs only after all three byte arrays are filled. The || operator stops at
                 // the first failure, so the Coms step is skipped when the first step fails. On
                 // failure, no log is written even when logging is on.
-                if (bAssembleParameter1() != true || Coms.Instance.bAssembleTxDataBlocks() != true)
+                if (bAssembleParameters() != true || Coms.Instance.bAssembleTxDataBlocks() != true)
                 {
                     MessageBox.Show("There was an error while assembling data packets", GlobalClass.sErrMsgTitle);
                     return false;
@@ -1033,44 +1033,44 @@ namespace synoRix
                 // The log text is built on every call, even with logging off. Each row shows the
                 // decimal value padded to four columns, then a tab, then the hex value. A "\r\n\n"
                 // ending adds a blank line after a group.
-                string tmpStr1 = string.Format(@"Mode                                     {0}	(0x{1})" + "\r\n", iMode.ToString().PadLeft(4, ' '), iMode.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode Selection                      {0}	(0x{1})" + "\r\n", iSelection.ToString().PadLeft(4, ' '), iSelection.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Transducer Type                          {0}	(0x{1})" + "\r\n\n", iTransducerType.ToString().PadLeft(4, ' '), iTransducerType.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Non-Opposed Primary                      {0}	(0x{1})" + "\r\n", i3rdByte.ToString().PadLeft(4, ' '), i3rdByte.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Non-Opposed Secondary                    {0}	(0x{1})" + "\r\n", i4thByte.ToString().PadLeft(4, ' '), i4thByte.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Opposed Primary                          {0}	(0x{1})" + "\r\n", i5thByte.ToString().PadLeft(4, ' '), i5thByte.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Opposed Secondary                        {0}	(0x{1})" + "\r\n\n", i6thByte.ToString().PadLeft(4, ' '), i6thByte.ToString("X2"));
+                string sBlock1Log = string.Format(@"Mode                                     {0}	(0x{1})" + "\r\n", iMode.ToString().PadLeft(4, ' '), iMode.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Electrode Selection                      {0}	(0x{1})" + "\r\n", iSelection.ToString().PadLeft(4, ' '), iSelection.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Transducer Type                          {0}	(0x{1})" + "\r\n\n", iTransducerType.ToString().PadLeft(4, ' '), iTransducerType.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Non-Opposed Primary                      {0}	(0x{1})" + "\r\n", i3rdByte.ToString().PadLeft(4, ' '), i3rdByte.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Non-Opposed Secondary                    {0}	(0x{1})" + "\r\n", i4thByte.ToString().PadLeft(4, ' '), i4thByte.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Opposed Primary                          {0}	(0x{1})" + "\r\n", i5thByte.ToString().PadLeft(4, ' '), i5thByte.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Opposed Secondary                        {0}	(0x{1})" + "\r\n\n", i6thByte.ToString().PadLeft(4, ' '), i6thByte.ToString("X2"));
                 // The threshold rows below show the halved values sent for the linear transducer
                 // rather than what was entered.
-                tmpStr1 = tmpStr1 + string.Format(@"Grip Current                             {0}	(0x{1})" + "\r\n\n", GlobalClass.GlobalGripCurrent.ToString().PadLeft(4, ' '), GlobalClass.GlobalGripCurrent.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Opening Speed                            {0}	(0x{1})" + "\r\n", GlobalClass.GlobalOpenSpeed.ToString().PadLeft(4, ' '), GlobalClass.GlobalOpenSpeed.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Closing Speed                            {0}	(0x{1})" + "\r\n\n", GlobalClass.GlobalCloseSpeed.ToString().PadLeft(4, ' '), GlobalClass.GlobalCloseSpeed.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode A Threshold ON                 {0}	(0x{1})" + "\r\n", iThreshOn1.ToString().PadLeft(4, ' '), iThreshOn1.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode A Threshold MAX                {0}	(0x{1})" + "\r\n", iThreshMax1.ToString().PadLeft(4, ' '), iThreshMax1.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode B Threshold ON                 {0}	(0x{1})" + "\r\n", iThreshOn2.ToString().PadLeft(4, ' '), iThreshOn2.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Electrode B Threshold MAX                {0}	(0x{1})" + "\r\n", iThreshMax2.ToString().PadLeft(4, ' '), iThreshMax2.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Beeper                                   {0}	(0x{1})" + "\r\n\n", iBeep.ToString().PadLeft(4, ' '), iBeep.ToString("X2"));
-                tmpStr1 = tmpStr1 + string.Format(@"Vibrator                                 {0}	(0x{1})" + "\r\n", iVibrate.ToString().PadLeft(4, ' '), iVibrate.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Grip Current                             {0}	(0x{1})" + "\r\n\n", GlobalClass.GlobalGripCurrent.ToString().PadLeft(4, ' '), GlobalClass.GlobalGripCurrent.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Opening Speed                            {0}	(0x{1})" + "\r\n", GlobalClass.GlobalOpenSpeed.ToString().PadLeft(4, ' '), GlobalClass.GlobalOpenSpeed.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Closing Speed                            {0}	(0x{1})" + "\r\n\n", GlobalClass.GlobalCloseSpeed.ToString().PadLeft(4, ' '), GlobalClass.GlobalCloseSpeed.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Electrode A Threshold ON                 {0}	(0x{1})" + "\r\n", iThreshOn1.ToString().PadLeft(4, ' '), iThreshOn1.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Electrode A Threshold MAX                {0}	(0x{1})" + "\r\n", iThreshMax1.ToString().PadLeft(4, ' '), iThreshMax1.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Electrode B Threshold ON                 {0}	(0x{1})" + "\r\n", iThreshOn2.ToString().PadLeft(4, ' '), iThreshOn2.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Electrode B Threshold MAX                {0}	(0x{1})" + "\r\n", iThreshMax2.ToString().PadLeft(4, ' '), iThreshMax2.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Beeper                                   {0}	(0x{1})" + "\r\n\n", iBeep.ToString().PadLeft(4, ' '), iBeep.ToString("X2"));
+                sBlock1Log = sBlock1Log + string.Format(@"Vibrator                                 {0}	(0x{1})" + "\r\n", iVibrate.ToString().PadLeft(4, ' '), iVibrate.ToString("X2"));
 
-                string tmpStr2 = string.Format(@"Mode 12345 Switch Back Time (ms)         {0}	(0x{1})" + "\r\n", GlobalClass.GlobalMode15SwBackTime.ToString().PadLeft(4, ' '), GlobalClass.GlobalMode15SwBackTime.ToString("X2"));
+                string sBlock2Log = string.Format(@"Mode 12345 Switch Back Time (ms)         {0}	(0x{1})" + "\r\n", GlobalClass.GlobalMode15SwBackTime.ToString().PadLeft(4, ' '), GlobalClass.GlobalMode15SwBackTime.ToString("X2"));
                 // Four hex digits here because this field is sent as two bytes.
-                tmpStr2 = tmpStr2 + string.Format(@"Mode 1234 Switch Time Limit (ms)         {0}	(0x{1})" + "\r\n", GlobalClass.GlobalMode14SwTimeLim.ToString().PadLeft(4, ' '), GlobalClass.GlobalMode14SwTimeLim.ToString("X4"));
-                tmpStr2 = tmpStr2 + string.Format(@"Mode 45 Auto Grip                        {0}	(0x{1})" + "\r\n", iAutoGrip.ToString().PadLeft(4, ' '), iAutoGrip.ToString("X2"));
-                tmpStr2 = tmpStr2 + string.Format(@"Mode 45 Signal Select                    {0}	(0x{1})" + "\r\n", iSignalSelect.ToString().PadLeft(4, ' '), iSignalSelect.ToString("X2"));
-                tmpStr2 = tmpStr2 + string.Format(@"Mode 45 First Signal Threshold           {0}	(0x{1})" + "\r\n", iGlobalMode45FirstSigThresh.ToString().PadLeft(4, ' '), iGlobalMode45FirstSigThresh.ToString("X2"));
-                tmpStr2 = tmpStr2 + string.Format(@"Byte 6 BitMask                           {0}	(0x{1})" + "\r\n", iFinalResult.ToString().PadLeft(4, ' '), iFinalResult.ToString("X2"));
-                tmpStr2 = tmpStr2 + string.Format(@" Bit 0 - Mode 0 Invert Signal            {0}	(0x{1})" + "\r\n", tmpresult1.ToString().PadLeft(4, ' '), tmpresult1.ToString("X2"));
-                tmpStr2 = tmpStr2 + string.Format(@" Bit 1 - Deferred Reset                  {0}	(0x{1})" + "\r\n", tmpresult2.ToString().PadLeft(4, ' '), tmpresult2.ToString("X2"));
-                tmpStr2 = tmpStr2 + string.Format(@" Bit 2 - External Control                {0}	(0x{1})" + "\r\n", tmpresult3.ToString().PadLeft(4, ' '), tmpresult3.ToString("X2"));
+                sBlock2Log = sBlock2Log + string.Format(@"Mode 1234 Switch Time Limit (ms)         {0}	(0x{1})" + "\r\n", GlobalClass.GlobalMode14SwTimeLim.ToString().PadLeft(4, ' '), GlobalClass.GlobalMode14SwTimeLim.ToString("X4"));
+                sBlock2Log = sBlock2Log + string.Format(@"Mode 45 Auto Grip                        {0}	(0x{1})" + "\r\n", iAutoGrip.ToString().PadLeft(4, ' '), iAutoGrip.ToString("X2"));
+                sBlock2Log = sBlock2Log + string.Format(@"Mode 45 Signal Select                    {0}	(0x{1})" + "\r\n", iSignalSelect.ToString().PadLeft(4, ' '), iSignalSelect.ToString("X2"));
+                sBlock2Log = sBlock2Log + string.Format(@"Mode 45 First Signal Threshold           {0}	(0x{1})" + "\r\n", iGlobalMode45FirstSigThresh.ToString().PadLeft(4, ' '), iGlobalMode45FirstSigThresh.ToString("X2"));
+                sBlock2Log = sBlock2Log + string.Format(@"Byte 6 BitMask                           {0}	(0x{1})" + "\r\n", iBitMask.ToString().PadLeft(4, ' '), iBitMask.ToString("X2"));
+                sBlock2Log = sBlock2Log + string.Format(@" Bit 0 - Mode 0 Invert Signal            {0}	(0x{1})" + "\r\n", iInvertSignalBit.ToString().PadLeft(4, ' '), iInvertSignalBit.ToString("X2"));
+                sBlock2Log = sBlock2Log + string.Format(@" Bit 1 - Deferred Reset                  {0}	(0x{1})" + "\r\n", iDeferredResetBit.ToString().PadLeft(4, ' '), iDeferredResetBit.ToString("X2"));
+                sBlock2Log = sBlock2Log + string.Format(@" Bit 2 - External Control                {0}	(0x{1})" + "\r\n", iExternalControlBit.ToString().PadLeft(4, ' '), iExternalControlBit.ToString("X2"));
 
-                string tmpStr3 = string.Format(@"Mode 1 Open Dwell Time (ms)              {0}	(0x{1})" + "\r\n", sOpenDelay.ToString().PadLeft(4, ' '), sOpenDelay.ToString("X2"));
-                tmpStr3 = tmpStr3 + string.Format(@"Mode 1 Close Dwell Time (ms)             {0}	(0x{1})" + "\r\n", sCloseDelay.ToString().PadLeft(4, ' '), sCloseDelay.ToString("X4"));
-                tmpStr3 = tmpStr3 + string.Format(@"Mode 2 Dwell Threshold                   {0}	(0x{1})" + "\r\n", sDwellThreshold.ToString().PadLeft(4, ' '), sDwellThreshold.ToString("X2"));
-                tmpStr3 = tmpStr3 + string.Format(@"Mode 2 Dwell Time (ms)                   {0}	(0x{1})" + "\r\n", sDwellTime.ToString().PadLeft(4, ' '), sDwellTime.ToString("X2"));
-                tmpStr3 = tmpStr3 + string.Format(@"Mode 3 Direction Change Time (ms)        {0}	(0x{1})" + "\r\n", sDirChangeTime.ToString().PadLeft(4, ' '), sDirChangeTime.ToString("X4"));
-                tmpStr3 = tmpStr3 + string.Format(@"Mode 5 Electrode Ea CoCon Threshold      {0}	(0x{1})" + "\r\n", iCoconThresh1.ToString().PadLeft(4, ' '), iCoconThresh1.ToString("X2"));
-                tmpStr3 = tmpStr3 + string.Format(@"Mode 5 Electrode Eb CoCon Threshold      {0}	(0x{1})" + "\r\n", iCoconThresh2.ToString().PadLeft(4, ' '), iCoconThresh2.ToString("X2"));
-                tmpStr3 = tmpStr3 + string.Format(@"Mode 5 CoCon Time Limit (ms)             {0}	(0x{1})" + "\r\n", iCoconSpace.ToString().PadLeft(4, ' '), iCoconSpace.ToString("X4"));
+                string sBlock3Log = string.Format(@"Mode 1 Open Dwell Time (ms)              {0}	(0x{1})" + "\r\n", sOpenDelay.ToString().PadLeft(4, ' '), sOpenDelay.ToString("X2"));
+                sBlock3Log = sBlock3Log + string.Format(@"Mode 1 Close Dwell Time (ms)             {0}	(0x{1})" + "\r\n", sCloseDelay.ToString().PadLeft(4, ' '), sCloseDelay.ToString("X4"));
+                sBlock3Log = sBlock3Log + string.Format(@"Mode 2 Dwell Threshold                   {0}	(0x{1})" + "\r\n", sDwellThreshold.ToString().PadLeft(4, ' '), sDwellThreshold.ToString("X2"));
+                sBlock3Log = sBlock3Log + string.Format(@"Mode 2 Dwell Time (ms)                   {0}	(0x{1})" + "\r\n", sDwellTime.ToString().PadLeft(4, ' '), sDwellTime.ToString("X2"));
+                sBlock3Log = sBlock3Log + string.Format(@"Mode 3 Direction Change Time (ms)        {0}	(0x{1})" + "\r\n", sDirChangeTime.ToString().PadLeft(4, ' '), sDirChangeTime.ToString("X4"));
+                sBlock3Log = sBlock3Log + string.Format(@"Mode 5 Electrode Ea CoCon Threshold      {0}	(0x{1})" + "\r\n", iCoconThresh1.ToString().PadLeft(4, ' '), iCoconThresh1.ToString("X2"));
+                sBlock3Log = sBlock3Log + string.Format(@"Mode 5 Electrode Eb CoCon Threshold      {0}	(0x{1})" + "\r\n", iCoconThresh2.ToString().PadLeft(4, ' '), iCoconThresh2.ToString("X2"));
+                sBlock3Log = sBlock3Log + string.Format(@"Mode 5 CoCon Time Limit (ms)             {0}	(0x{1})" + "\r\n", iCoconSpace.ToString().PadLeft(4, ' '), iCoconSpace.ToString("X4"));
 
                 if (Logs.bEnableTxLogFiles)
                 {
@@ -1085,11 +1085,11 @@ namespace synoRix
                     strOut.WriteLine(string.Format(@" Data Block 2  [{0}]" + "\n", Block2));
                     strOut.WriteLine(string.Format(@" Data Block 3  [{0}]" + "\r\n", Block3));
                     strOut.WriteLine("----------------\r\n [Data Block 1]\r\n----------------");
-                    strOut.WriteLine(tmpStr1);
+                    strOut.WriteLine(sBlock1Log);
                     strOut.WriteLine("----------------\r\n [Data Block 2]\r\n----------------");
-                    strOut.WriteLine(tmpStr2);
+                    strOut.WriteLine(sBlock2Log);
                     strOut.WriteLine("----------------\r\n [Data Block 3]\r\n----------------");
-                    strOut.WriteLine(tmpStr3);
+                    strOut.WriteLine(sBlock3Log);
                     strOut.Close();
                 }
 
@@ -1117,16 +1117,16 @@ namespace synoRix
         {
             // Starting at null is harmless, because concatenating a string onto null yields just
             // that string.
-            string myStr = null;
+            string sHex = null;
 
             for (int i = 0; i < datablocks.Length; i++)
             {
-                myStr = myStr + datablocks[i].ToString("X2");
+                sHex = sHex + datablocks[i].ToString("X2");
             }
 
             byte iDataBlock;
             iDataBlock = (byte)(datablocks[2] >> 4);
-            MessageBox.Show("Received Data Block " + iDataBlock.ToString() + "\n" + myStr, GlobalClass.sErrMsgTitle);
+            MessageBox.Show("Received Data Block " + iDataBlock.ToString() + "\n" + sHex, GlobalClass.sErrMsgTitle);
         }
         #endregion
     }   

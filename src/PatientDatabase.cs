@@ -317,7 +317,7 @@ namespace synoRix
 
         private void vSave()
         {
-            int c = (int)RecordDatabase.iMaxRecordNum;
+            int iRecordCount = RecordDatabase.iMaxRecordNum;
 
             try //to save the new element to the record, the TreeView and the XML files
             {
@@ -342,15 +342,15 @@ namespace synoRix
                 DateTime dtDateTime = DateTime.Now; //Capture time when the record is made
                 string strSaveTime = dtDateTime.Hour.ToString("D2") + ":" + dtDateTime.Minute.ToString("D2") + " ";
                 strSaveTime += dtDateTime.Day.ToString("D2") + "/" + dtDateTime.Month.ToString("D2") + "/" + dtDateTime.Year;
-                pr_Record = new RecordDatabase.PatientRecords(c, tb_Name.Text, tb_Descrip.Text, strSaveTime,
+                pr_Record = new RecordDatabase.PatientRecords(iRecordCount, tb_Name.Text, tb_Descrip.Text, strSaveTime,
                                                     GlobalClass.bParam1, GlobalClass.bParam2, GlobalClass.bParam3, GlobalClass.bParam4,
                                                     (byte[])GlobalClass.bDataBlock1.Clone(), (byte[])GlobalClass.bDataBlock2.Clone(), (byte[])GlobalClass.bDataBlock3.Clone());
-                RecordDatabase.cPatientRec.Add(c, pr_Record);
-                c++;
+                RecordDatabase.cPatientRec.Add(iRecordCount, pr_Record);
+                iRecordCount++;
                 //Add to the interface
-                tv_RecordList.Nodes[0].Nodes.Add(RecordDatabase.cPatientRec[c - 1].Name);
-                tv_RecordList.Nodes[0].Nodes[c - 1].Nodes.Add(LocRM.GetString("PATDB_UserSaveInfo") + ":    " + RecordDatabase.cPatientRec[c - 1].Description);
-                tv_RecordList.Nodes[0].Nodes[c - 1].Nodes.Add(LocRM.GetString("PATDB_Created") + ":        " + RecordDatabase.cPatientRec[c - 1].Date);
+                tv_RecordList.Nodes[0].Nodes.Add(RecordDatabase.cPatientRec[iRecordCount - 1].Name);
+                tv_RecordList.Nodes[0].Nodes[iRecordCount - 1].Nodes.Add(LocRM.GetString("PATDB_UserSaveInfo") + ":    " + RecordDatabase.cPatientRec[iRecordCount - 1].Description);
+                tv_RecordList.Nodes[0].Nodes[iRecordCount - 1].Nodes.Add(LocRM.GetString("PATDB_Created") + ":        " + RecordDatabase.cPatientRec[iRecordCount - 1].Date);
                 tv_RecordList.Nodes[0].Expand();
                 ts_RecordNo.Text = LocRM.GetString("PATDB_UserSaveInfo") + ": 0 / " + RecordDatabase.iMaxRecordNum.ToString();
 
@@ -363,17 +363,13 @@ namespace synoRix
                 XmlElement newDate = XDoc.CreateElement("Date");
                     newDate.InnerText = strSaveTime;
                 XmlElement newP1 = XDoc.CreateElement("Parameter1");
-                    String strP1 = GlobalClass.sConvertToString(GlobalClass.bParam1);
-                    newP1.InnerText = strP1;
+                    newP1.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam1);
                 XmlElement newP2 = XDoc.CreateElement("Parameter2");
-                    String strP2 = GlobalClass.sConvertToString(GlobalClass.bParam2);
-                    newP2.InnerText = strP2;
+                    newP2.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam2);
                 XmlElement newP3 = XDoc.CreateElement("Parameter3");
-                    String strP3 = GlobalClass.sConvertToString(GlobalClass.bParam3);
-                    newP3.InnerText = strP3;
+                    newP3.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam3);
                 XmlElement newP4 = XDoc.CreateElement("Parameter4");
-                    String strP4 = GlobalClass.sConvertToString(GlobalClass.bParam4);
-                    newP4.InnerText = strP4;
+                    newP4.InnerText = GlobalClass.sConvertToString(GlobalClass.bParam4);
                 XmlElement newBlock1 = XDoc.CreateElement("DataBlock1");
                     String strDataBlock1 = null;
                     foreach (byte bData in GlobalClass.bDataBlock1)
@@ -421,8 +417,8 @@ namespace synoRix
             }
             
             //Update record number
-            RecordDatabase.iMaxRecordNum = c;
-            RecordDatabase.iRecordNum = c;
+            RecordDatabase.iMaxRecordNum = iRecordCount;
+            RecordDatabase.iRecordNum = iRecordCount;
             //We will need to update the GUI
             GlobalClass.UpdateGUI = true;
             //Bye
@@ -453,7 +449,7 @@ namespace synoRix
             //Empty previus records in the TreeView list
             tv_RecordList.Nodes[0].Nodes.Clear();
 
-            int c = 0;
+            int iFoundCount = 0;
             //Populate again the viewer list (TreeView)
             for (int i = 0; i < RecordDatabase.cPatientRec.Count; i++)
             {           
@@ -461,8 +457,8 @@ namespace synoRix
                 {
                     if (RecordDatabase.cPatientRec[i].Name.Contains(tb_Search.Text))
                     {
-                        c++;
-                        vAddTreeViewNode(i, (c - 1));
+                        iFoundCount++;
+                        vAddTreeViewNode(i, (iFoundCount - 1));
                     }               
                 }
                 else //Default
@@ -471,11 +467,11 @@ namespace synoRix
                 }
             }
 
-            if (c > 0 && c <= RecordDatabase.cPatientRec.Count)
+            if (iFoundCount > 0 && iFoundCount <= RecordDatabase.cPatientRec.Count)
             {
                 toolStripSeparator1.Visible = true;
                 ts_SearchResults.Visible = true;
-                ts_SearchResults.Text = LocRM.GetString("PATDB_LblFound") + " " + c.ToString() + " " + LocRM.GetString("PATDB_LblRecords");
+                ts_SearchResults.Text = LocRM.GetString("PATDB_LblFound") + " " + iFoundCount.ToString() + " " + LocRM.GetString("PATDB_LblRecords");
             }
             else
             {

@@ -23,7 +23,7 @@ namespace synoRix
                     //Do nothing, demo not selected
                     break;
 
-                case 1:
+                case KEY_FINGERS_CLOSE:
                     // The right electrode meter is held high for every tick the fingers are
                     // closing. It drops in state 2 once the thumb is done.
                     vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
@@ -33,52 +33,52 @@ namespace synoRix
                         // The post-increment still runs on the tick that passes the test, so
                         // Finger1 ends at 41, one past the limit, and the next three lines copy
                         // it.
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = KEY_THUMB_CLOSE;
                     }
                     AnimData.Finger2 = AnimData.Finger1;
                     AnimData.Finger3 = AnimData.Finger1;
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 2:
+                case KEY_THUMB_CLOSE:
                     // Thumb flexion
                     if (AnimData.Thumb++ >= 17)
                     {
                         // The thumb also steps one past its limit before the state changes. For
                         // example, Thumb 17 is tested and then becomes 18.
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = KEY_CLOSE_WAIT;
                         vSimulateElectrode((int)ELEC_SIMULATE.NONE);
                     }
                     break;
 
-                case 3:
+                case KEY_CLOSE_WAIT:
                     // With a post-increment and a strict test, the counter values 0 to 15 are
                     // seen, so the pause lasts 16 ticks. The counter is reset here, so the next
                     // cycle waits just as long.
                     if (KEY_CLOSE_WAIT_TIMER++ > 14)
                     {
                         KEY_CLOSE_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 4;
+                        ANIM_GRIP_STATE = KEY_THUMB_OPEN;
                         vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                     }
                     break;
 
-                case 4:
+                case KEY_THUMB_OPEN:
                     // The decrement takes the thumb to 1 before this clamp puts it back at 2.
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = KEY_FINGERS_OPEN;
                     }
                     break;
 
-                case 5:
+                case KEY_FINGERS_OPEN:
                     // Same pattern as the thumb: Finger1 dips to 3 and is clamped to 4. The copies
                     // below run after the clamp, so all four fingers end at 4.
                     if (AnimData.Finger1-- <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = KEY_OPEN_WAIT;
                         // STOP ALL TONES
                         vSimulateElectrode((int)ELEC_SIMULATE.NONE);
                     }
@@ -87,11 +87,11 @@ namespace synoRix
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 6:
+                case KEY_OPEN_WAIT:
                     if (KEY_OPEN_WAIT_TIMER++ > 14)
                     {
                         KEY_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = KEY_FINGERS_CLOSE;
                     }
                     break;
             }
@@ -110,53 +110,53 @@ namespace synoRix
                     //Do nothing, demo not selected
                     break;
 
-                case 1:
+                case FINGER_FINGERS_CLOSE:
                     this.vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                     // Finger adduction
                     if (AnimData.Finger2++ >= 79)
                     {
                         AnimData.Finger2 = 79;
-                        this.ANIM_GRIP_STATE = 2;
+                        this.ANIM_GRIP_STATE = FINGER_THUMB_CLOSE;
                     }
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
                     break;
 
-                case 2:
+                case FINGER_THUMB_CLOSE:
                     // Thumb flexion
                     AnimData.Thumb += 0.8;
                     // No clamp here, so with 0.8 steps the thumb can stop above 19. Case 4 then
                     // counts it down from that value.
                     if (AnimData.Thumb >= 19)
                     {
-                        this.ANIM_GRIP_STATE = 3;
+                        this.ANIM_GRIP_STATE = FINGER_CLOSE_WAIT;
                         this.vSimulateElectrode((int)ELEC_SIMULATE.NONE);
                     }
                     break;
 
-                case 3:
+                case FINGER_CLOSE_WAIT:
                     // Pauses 16 ticks, like the key grip, but with its own counter.
                     if (FINGER_CLOSE_WAIT_TIMER++ > 14)
                     {
                         FINGER_CLOSE_WAIT_TIMER = 0;
-                        this.ANIM_GRIP_STATE = 4;
+                        this.ANIM_GRIP_STATE = FINGER_THUMB_OPEN;
                         this.vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                     }
                     break;
 
-                case 4:
+                case FINGER_THUMB_OPEN:
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        this.ANIM_GRIP_STATE = 5;
+                        this.ANIM_GRIP_STATE = FINGER_FINGERS_OPEN;
                     }
                     break;
 
-                case 5:
+                case FINGER_FINGERS_OPEN:
                     if (AnimData.Finger2-- <= 4)
                     {
                         AnimData.Finger2 = 4;
-                        this.ANIM_GRIP_STATE = 6;
+                        this.ANIM_GRIP_STATE = FINGER_OPEN_WAIT;
                         // STOP ALL TONES
                         this.vSimulateElectrode((int)ELEC_SIMULATE.NONE);
                     }
@@ -164,11 +164,11 @@ namespace synoRix
                     AnimData.Finger4 = AnimData.Finger2;
                     break;
 
-                case 6:
+                case FINGER_OPEN_WAIT:
                     if (FINGER_OPEN_WAIT_TIMER++ > 14)
                     {
                         FINGER_OPEN_WAIT_TIMER = 0;
-                        this.ANIM_GRIP_STATE = 1;
+                        this.ANIM_GRIP_STATE = FINGER_FINGERS_CLOSE;
                     }
                     break;
             }
@@ -186,7 +186,7 @@ namespace synoRix
                     //Do nothing, demo not selected
                     break;
 
-                case 1:
+                case MOUSE_LITTLE_CLOSE:
                     // State 2 does not change the meters, so the right level set here stays high
                     // while the thumb moves.
                     this.vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
@@ -195,67 +195,67 @@ namespace synoRix
                     if (AnimData.Finger4 >= 79)
                     {
                         AnimData.Finger4 = 79;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = MOUSE_THUMB_CLOSE;
                     }
                     break;
 
-                case 2:
+                case MOUSE_THUMB_CLOSE:
                     // Thumb adduction
                     AnimData.Thumb += 1;
                     if (AnimData.Thumb > 17)
                     {
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = MOUSE_INDEX_CLOSE;
                     }
                     break;
 
-                case 3:
+                case MOUSE_INDEX_CLOSE:
                     this.vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                     // Finger abduction
                     AnimData.Finger1 += 1.6;
                     if (AnimData.Finger1 >= 40)
                     {
-                        ANIM_GRIP_STATE = 4;
+                        ANIM_GRIP_STATE = MOUSE_INDEX_OPEN;
                         // The left meter comes on as Finger1 starts back toward 4. No shown state
                         // turns both meters off again.
                         this.vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                     }
                     break;
 
-                case 4:
+                case MOUSE_INDEX_OPEN:
                     AnimData.Finger1 -= 1.6;
                     if (AnimData.Finger1 <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = MOUSE_INDEX_CLOSE;
                         // MOUSE_CLOSE_RETRIES is 0 the first time, so the demo goes back to state
                         // 3 for a second stroke. On the second pass it is 1, so it is reset and
                         // the demo moves on to state 6.
                         if (MOUSE_CLOSE_RETRIES++ > 0)
                         {
                             MOUSE_CLOSE_RETRIES = 0;
-                            ANIM_GRIP_STATE = 6;
+                            ANIM_GRIP_STATE = MOUSE_THUMB_OPEN;
                         }
                     }
                     break;
 
-                case 6:
+                case MOUSE_THUMB_OPEN:
                     if (AnimData.Thumb-- <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 7;
+                        ANIM_GRIP_STATE = MOUSE_LITTLE_OPEN;
                     }
                     break;
 
-                case 7:
+                case MOUSE_LITTLE_OPEN:
                     AnimData.Finger4 -= 1.6;
                     if (AnimData.Finger4 <= 4)
                     {
                         AnimData.Finger4 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = MOUSE_LITTLE_CLOSE;
                     }
                     break;
 
-                case 5:
+                case MOUSE_INDEX_OPEN_WAIT:
                     break;
             }
         }
@@ -271,17 +271,17 @@ namespace synoRix
                 case 0:
                     break;
 
-                case 1:
+                case COLUMN_THUMB_CLOSE:
                     // Thumb flexion
                     AnimData.Thumb += 0.6;
                     if (AnimData.Thumb >= 19)
                     {
                         AnimData.Thumb = 19;
-                        this.ANIM_GRIP_STATE = 2;
+                        this.ANIM_GRIP_STATE = COLUMN_FINGERS_CLOSE;
                     }
                     break;
 
-                case 2:
+                case COLUMN_FINGERS_CLOSE:
                     // Finger adduction
                     this.vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                     AnimData.Finger1 += 1;
@@ -301,11 +301,11 @@ namespace synoRix
                     // state would never change.
                     if ((AnimData.Finger1 == 36) && (AnimData.Finger2 == 79))
                     {
-                        ANIM_GRIP_STATE = 3;                        
+                        ANIM_GRIP_STATE = COLUMN_FINGERS_OPEN;                        
                         this.vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                     }
                     break;
-                case 3:
+                case COLUMN_FINGERS_OPEN:
                     // Finger abduction
                     AnimData.Finger1 -= 0.8;
                     if (AnimData.Finger1 <= 4)
@@ -323,24 +323,24 @@ namespace synoRix
                     // at 4, and the state changes only when the slower one arrives.
                     if ((AnimData.Finger1 <= 4) && (AnimData.Finger2 <= 4))
                     {
-                        ANIM_GRIP_STATE = 4;
+                        ANIM_GRIP_STATE = COLUMN_THUMB_OPEN;
                     }
                     break;
-                case 4:
+                case COLUMN_THUMB_OPEN:
                     // Thumb extension
                     AnimData.Thumb -= 0.6;
                     if (AnimData.Thumb <= 2)
                     {
                         AnimData.Thumb = 2;
-                        this.ANIM_GRIP_STATE = 5;
+                        this.ANIM_GRIP_STATE = COLUMN_OPEN_WAIT;
                     }
                     break;
-                case 5:
+                case COLUMN_OPEN_WAIT:
                     // The counter values 0 to 11 are seen, so the open pause is 12 ticks.
                     if (this.COLUMN_OPEN_WAIT_TIMER++ > 10)
                     {
                         this.COLUMN_OPEN_WAIT_TIMER = 0;
-                        this.ANIM_GRIP_STATE = 1;
+                        this.ANIM_GRIP_STATE = COLUMN_THUMB_CLOSE;
                     }
                     break;
             }
@@ -358,7 +358,7 @@ namespace synoRix
                     //Do nothing, demo not selected
                     break;
 
-                case 1:
+                case RELAX_FINGERS_CLOSE:
                     vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                     // Finger adduction
                     AnimData.Finger1 += 1;
@@ -367,35 +367,35 @@ namespace synoRix
                     AnimData.Finger4 = AnimData.Finger1;
                     if (AnimData.Finger1 >= 40)
                     {
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = RELAX_THUMB_CLOSE;
                     }
                     break;
 
-                case 2:
+                case RELAX_THUMB_CLOSE:
                     // Thumb flexion
                     AnimData.Thumb += 0.8;
                     if (AnimData.Thumb > 15)
                     {
-                        this.ANIM_GRIP_STATE = 3;
+                        this.ANIM_GRIP_STATE = RELAX_WAIT_MID_WAY;
                     }
                     break;
 
-                case 3:
+                case RELAX_WAIT_MID_WAY:
                     // States 3 and 5 share RELAX_WAIT_TIMER. Each one resets it when it exits, so
                     // each pause is 9 ticks (values 0 to 8).
                     if (this.RELAX_WAIT_TIMER++ > 7)
                     {
                         this.RELAX_WAIT_TIMER = 0;
-                        this.ANIM_GRIP_STATE = 4;
+                        this.ANIM_GRIP_STATE = RELAX_FINGERS_CLOSE_FULLY;
                     }
                     break;
 
-                case 4:
+                case RELAX_FINGERS_CLOSE_FULLY:
                     AnimData.Finger1 += 1;
                     if (AnimData.Finger1 >= 79)
                     {
                         AnimData.Finger1 = 79;
-                        this.ANIM_GRIP_STATE = 5;
+                        this.ANIM_GRIP_STATE = RELAX_CLOSE_WAIT;
                     }
                     //Fingers abduction
                     AnimData.Finger2 = AnimData.Finger1;
@@ -403,20 +403,20 @@ namespace synoRix
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 5:
+                case RELAX_CLOSE_WAIT:
                     if (this.RELAX_WAIT_TIMER++ > 7)
                     {
                         this.RELAX_WAIT_TIMER = 0;
-                        this.ANIM_GRIP_STATE = 6;
+                        this.ANIM_GRIP_STATE = RELAX_FINGER_OPEN;
                     }
                     break;
 
-                case 6:        
+                case RELAX_FINGER_OPEN:        
                     AnimData.Finger1 -= 1;
                     if (AnimData.Finger1 <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        this.ANIM_GRIP_STATE = 7;
+                        this.ANIM_GRIP_STATE = RELAX_THUMB_OPEN;
                     }
                     //MIRRORED Fingers abduction
                     AnimData.Finger2 = AnimData.Finger1;
@@ -424,13 +424,13 @@ namespace synoRix
                     AnimData.Finger4 = AnimData.Finger1;
                     break;
 
-                case 7:
+                case RELAX_THUMB_OPEN:
                     //Thumb extension
                     AnimData.Thumb -= 0.8;
                     if (AnimData.Thumb <= 2)
                     {
                         AnimData.Thumb = 2;
-                        this.ANIM_GRIP_STATE = 1;
+                        this.ANIM_GRIP_STATE = RELAX_FINGERS_CLOSE;
                     }
                     break;
             }
@@ -526,7 +526,7 @@ namespace synoRix
             string rootDir;
             string xmlRelativeFilePath;
             string sLoad;
-            XmlNodeList nodeList;
+            XmlNodeList nodeListLoadTreshMax1;
 
             try
             {
@@ -557,7 +557,7 @@ namespace synoRix
                 sLoad = "threshmax1";
                 // Only the first element with each tag name is used. Threshold 1's ON value is
                 // read from "threshon", not "threshon1".
-                nodeList = xmlDoc.GetElementsByTagName(sLoad);
+                nodeListLoadTreshMax1 = xmlDoc.GetElementsByTagName(sLoad);
                 sLoad = "threshon";
                 XmlNodeList nodeListLoadTreshOn = xmlDoc.GetElementsByTagName(sLoad);
                 // ******
@@ -580,7 +580,7 @@ namespace synoRix
 
                 iThreshOn1 = Convert.ToInt32(nodeListLoadTreshOn[0].InnerText);
                 iThreshOn2 = Convert.ToInt32(nodeListLoadTreshOn2[0].InnerText);
-                iThreshMax1 = Convert.ToInt32(nodeList[0].InnerText);
+                iThreshMax1 = Convert.ToInt32(nodeListLoadTreshMax1[0].InnerText);
                 iThreshMax2 = Convert.ToInt32(nodeListLoadTreshMax2[0].InnerText);
                 GlobalClass.GlobalCoconThreshold1 = Convert.ToInt32(nodeListLoadCoconAmount1[0].InnerText);
                 GlobalClass.GlobalCoconThreshold2 = Convert.ToInt32(nodeListLoadCoconAmount2[0].InnerText);
@@ -680,37 +680,37 @@ namespace synoRix
             // repainted.
             switch (ANIM_GRIP_PATTERN)
             {
-                case (int)sDemoGrips.Size_10: //Open all digits
+                case (int)sDemoGrips.OpenAllDigits:
                     vAnimate_OpenAllDigits();
                     break;
-                case (int)sDemoGrips.Size_1: //Tripod
+                case (int)sDemoGrips.Tripod:
                     vAnimate_TripodGrip();
                     break;
-                case (int)sDemoGrips.Size_2: //Power
+                case (int)sDemoGrips.Power:
                     vAnimate_PowerGrip();
                     break;
-                case (int)sDemoGrips.Size_3: //Trigger
+                case (int)sDemoGrips.Trigger:
                     vAnimate_TriggerGrip();
                     break;
-                case (int)sDemoGrips.Size_4: //Precision Open
+                case (int)sDemoGrips.PrecOpen:
                     vAnimate_PrecOpenGrip();
                     break;
-                case (int)sDemoGrips.Size_5: //Precision Close
+                case (int)sDemoGrips.PrecClose:
                     vAnimate_PrecCloseGrip();
                     break;
-                case (int)sDemoGrips.Size_6: //Key
+                case (int)sDemoGrips.Key:
                     vAnimate_KeyGrip();
                     break;
-                case (int)sDemoGrips.Size_7: //Finger Point
+                case (int)sDemoGrips.FingerPoint:
                     vAnimate_FingerPointGrip();
                     break;
-                case (int)sDemoGrips.Size_8: //Mouse
+                case (int)sDemoGrips.Mouse:
                     vAnimate_MouseGrip();
                     break;
-                case (int)sDemoGrips.Size_9: //Column
+                case (int)sDemoGrips.Column:
                     vAnimate_ColumnGrip();
                     break;
-                case (int)sDemoGrips.Size_0: //Relaxed         
+                case (int)sDemoGrips.Relaxed:
                     vAnimate_RelaxedGrip();
                     break;
             }
@@ -747,10 +747,10 @@ namespace synoRix
 
                 switch (this.COMS_ANIM_STATE)
                 {
-                    case 2:
+                    case CAS_START:
                         this.lbl_ProgTitle.Text = "Starting Animation...";
                         break;
-                    case 3:
+                    case CAS_STOP:
                         this.lbl_ProgTitle.Text = "Stopping Animation...";
                         break;
                 }
@@ -764,10 +764,10 @@ namespace synoRix
             // retry panel.
             switch (this.COMS_ANIM_STATE)
             {
-                case 2:
+                case CAS_START:
                     this.vSendStartAnimationCmd();
                     break;
-                case 3:
+                case CAS_STOP:
                     this.vSendStopAnimationCmd();
                     break;
             }
@@ -784,7 +784,7 @@ namespace synoRix
                 
                 this.vSendStartAnimationCmd();
                 // Setting state 2 makes every retry tick resend the start command.
-                this.COMS_ANIM_STATE = 2;
+                this.COMS_ANIM_STATE = CAS_START;
                 this.tmr_ComsTimer.Enabled = true;
             }
             else

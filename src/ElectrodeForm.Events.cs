@@ -15,17 +15,17 @@ namespace synoRix
         {
             try
             {
-                if (tb_Ea_ON.Value < 8)
+                if (tb_Ea_ON.Value < iOnMin)
                 {
-                    tb_Ea_ON.Value = 8;
+                    tb_Ea_ON.Value = iOnMin;
                 }
 
                 // This check runs after the floor of 8, so the 10-step gap below MAX wins whenever
                 // the two rules conflict. If the assignment is out of the trackbar range it
                 // throws, the empty catch swallows it, and iThreshOn1 keeps its old value.
-                if (tb_Ea_ON.Value >= tb_Ea_MAX.Value - 10)
+                if (tb_Ea_ON.Value >= tb_Ea_MAX.Value - iOnBuf)
                 {
-                    tb_Ea_ON.Value = tb_Ea_MAX.Value - 10;
+                    tb_Ea_ON.Value = tb_Ea_MAX.Value - iOnBuf;
                 }
 
                 // Slider steps are scaled by 2.55 into threshold units, and the +0.5 pushes the
@@ -64,9 +64,9 @@ namespace synoRix
             {
                 // This mirrors the ON handler, so MAX always stays at least 10 slider steps above
                 // ON.
-                if (tb_Ea_MAX.Value <= tb_Ea_ON.Value + 10)
+                if (tb_Ea_MAX.Value <= tb_Ea_ON.Value + iOnBuf)
                 {
-                    tb_Ea_MAX.Value = tb_Ea_ON.Value + 10;
+                    tb_Ea_MAX.Value = tb_Ea_ON.Value + iOnBuf;
                 }
 
                 iThreshMax1 = Convert.ToInt32((tb_Ea_MAX.Value * 2.55) + 0.5);
@@ -90,14 +90,14 @@ namespace synoRix
         {
             try
             {
-                if (tb_Eb_ON.Value < 8)
+                if (tb_Eb_ON.Value < iOnMin)
                 {
-                    tb_Eb_ON.Value = 8;
+                    tb_Eb_ON.Value = iOnMin;
                 }
 
-                if (tb_Eb_ON.Value >= tb_Eb_Max.Value - 10)
+                if (tb_Eb_ON.Value >= tb_Eb_Max.Value - iOnBuf)
                 {
-                    tb_Eb_ON.Value = tb_Eb_Max.Value - 10;
+                    tb_Eb_ON.Value = tb_Eb_Max.Value - iOnBuf;
                 }
 
                 iThreshOn2 = Convert.ToInt32((tb_Eb_ON.Value * 2.55) + 0.5);
@@ -126,9 +126,9 @@ namespace synoRix
         {
             try
             {
-                if (tb_Eb_Max.Value <= tb_Eb_ON.Value + 10)
+                if (tb_Eb_Max.Value <= tb_Eb_ON.Value + iOnBuf)
                 {
-                    tb_Eb_Max.Value = tb_Eb_ON.Value + 10;
+                    tb_Eb_Max.Value = tb_Eb_ON.Value + iOnBuf;
                 }
 
                 iThreshMax2 = Convert.ToInt32((tb_Eb_Max.Value * 2.55) + 0.5);
@@ -257,65 +257,65 @@ namespace synoRix
         /// </summary>
         void cb_AnimGrips_SelectedValueChanged(object sender, EventArgs e)
         {
-            int i = cb_AnimGrips.SelectedIndex;
+            int iSelectedGrip = cb_AnimGrips.SelectedIndex;
 
             // Picking the pattern already shown does nothing. During the opening sequence
             // ANIM_GRIP_PATTERN is 10, so a pick made then restarts that sequence.
-            if (ANIM_GRIP_PATTERN == i)
+            if (ANIM_GRIP_PATTERN == iSelectedGrip)
             {
                 return;
             }
             // The chosen pattern waits in NXT_ANIM_GRIP_PATTERN while pattern 10 opens the hand
             // first.
-            NXT_ANIM_GRIP_PATTERN = i;
-            ANIM_GRIP_PATTERN = 10;
+            NXT_ANIM_GRIP_PATTERN = iSelectedGrip;
+            ANIM_GRIP_PATTERN = (int)sDemoGrips.OpenAllDigits;
             ANIM_GRIP_STATE = 1;
             AnimTimer.Enabled = true;
 
-            switch (i)
+            switch (iSelectedGrip)
             {
-                case 0:
+                case (int)sDemoGrips.Tripod:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_TripodGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = TRI_INDEX_MIDDLE_CLOSE;
                     break;
-                case 1:
+                case (int)sDemoGrips.Power:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_PowerGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = POW_FINGERS_CLOSE;
                     break;
-                case 2:
+                case (int)sDemoGrips.Trigger:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_TriggerGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = TRIG_FINGERS_CLOSE;
                     TRIG_RETRIES = 0;
                     break;
-                case 3:
+                case (int)sDemoGrips.PrecOpen:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_PrecOpenGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 2;
+                    NXT_ANIM_GRIP_STATE = PREC_OPEN_THUMB_CLOSE;
                     PREC_OPEN_RETRIES = 0;
                     break;
-                case 4:
+                case (int)sDemoGrips.PrecClose:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_PrecCloseGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = PREC_CLOSE_FINGERS_CLOSE;
                     PREC_CLOSE_RETRIES = 0;
                     break;
-                case 5:
+                case (int)sDemoGrips.Key:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_KeyGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = KEY_FINGERS_CLOSE;
                     break;
-                case 6:
+                case (int)sDemoGrips.FingerPoint:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_FingerPointGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = FINGER_FINGERS_CLOSE;
                     break;
-                case 7:
+                case (int)sDemoGrips.Mouse:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_MouseGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = MOUSE_LITTLE_CLOSE;
                     break;
-                case 8:
+                case (int)sDemoGrips.Column:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_ColumnGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = COLUMN_THUMB_CLOSE;
                     break;
-                case 9:
+                case (int)sDemoGrips.Relaxed:
                     lbl_AnimGripTitle.Text = LocRM.GetString("BBMAIN_RelaxedGrip").ToUpper();
-                    NXT_ANIM_GRIP_STATE = 1;
+                    NXT_ANIM_GRIP_STATE = RELAX_FINGERS_CLOSE;
                     break;
             }
 
@@ -330,7 +330,7 @@ namespace synoRix
             if (!cb_Animate.Checked)
             {
                 AnimTimer.Enabled = false;
-                vSimulateElectrode(0);
+                vSimulateElectrode((int)ELEC_SIMULATE.NONE);
                 vDrawElecChanA();
                 vDrawElecChanB();
                 return;
@@ -455,10 +455,10 @@ namespace synoRix
                 // Pattern 10 with state 1 runs the opening sequence first; vAnimate_OpenAllDigits
                 // copies NXT_ANIM_GRIP_PATTERN and NXT_ANIM_GRIP_STATE in once every digit is
                 // open, then stops the timer while Animate is unchecked.
-                ANIM_GRIP_PATTERN = 10;
+                ANIM_GRIP_PATTERN = (int)sDemoGrips.OpenAllDigits;
                 ANIM_GRIP_STATE = 1;
-                NXT_ANIM_GRIP_PATTERN = 0;
-                NXT_ANIM_GRIP_STATE =1;
+                NXT_ANIM_GRIP_PATTERN = (int)sDemoGrips.Tripod;
+                NXT_ANIM_GRIP_STATE = TRI_INDEX_MIDDLE_CLOSE;
                 AnimTimer.Enabled = true;
 
                 // The handler is detached so clearing the checkbox does not run
@@ -695,7 +695,7 @@ namespace synoRix
 
                         // Patterns 5 and above draw the thumb with ThumbPos false, and patterns 0
                         // to 4 with true.
-                        if (ANIM_GRIP_PATTERN >= 5)
+                        if (ANIM_GRIP_PATTERN >= (int)sDemoGrips.Key)
                             AnimData.ThumbPos = false;
                         else
                             AnimData.ThumbPos = true;
@@ -712,9 +712,9 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:
+                case TRI_INDEX_MIDDLE_CLOSE:
 
-                    vSimulateElectrode(2);
+                    vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
 
 
                     AnimData.Finger1++;
@@ -733,13 +733,13 @@ namespace synoRix
                     // The thumb steps by 0.4 and could miss 14 exactly, but the clamp just above
                     // sets it to 14, so this equality can hold.
                     if (AnimData.Finger1 == 34 && AnimData.Finger2 == 36 && AnimData.Thumb == 14)
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = TRI_FINGERS_CLOSE;
 
                     if (AnimData.Thumb >= 30)
                         AnimData.Thumb = 29;
 
                     break;
-                case 2:
+                case TRI_FINGERS_CLOSE:
 
                     // Fingers 3 and 4 keep rising from wherever state 1 left them until both reach
                     // 79.
@@ -747,21 +747,21 @@ namespace synoRix
                     AnimData.Finger4++;
                     if (AnimData.Finger3 >= 79 && AnimData.Finger4 >= 79)
                     {
-                        ANIM_GRIP_STATE = 7;
+                        ANIM_GRIP_STATE = TRI_CLOSE_WAIT;
                     }
 
                     break;
-                case 7:
+                case TRI_CLOSE_WAIT:
                     // The post-increment compares the old value, so the wait ends on the 12th tick
                     // (old value 11), and the counter is left at 0.
                     if (TRI_WAIT_TIMER++ > 10)
                     {
                         TRI_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = TRI_FINGERS_OPEN;
                     }
 
                     break;
-                case 3:
+                case TRI_FINGERS_OPEN:
                     //							fingers
                     AnimData.Finger1 = AnimData.Finger1 - .8;
                     if (AnimData.Finger1 < 4)
@@ -778,19 +778,19 @@ namespace synoRix
                     AnimData.Thumb--;
                     if (AnimData.Thumb < 2)
                         AnimData.Thumb = 2;
-                    vSimulateElectrode(1);
+                    vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                     // Exact equality holds because each clamp above writes 4 or 2 outright.
                     if (AnimData.Finger1 == 4 && AnimData.Finger2 == 4 && AnimData.Finger3 == 4 && AnimData.Finger4 == 4 && AnimData.Thumb == 2)
                     {
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = TRI_OPEN_WAIT;
                     }
                     break;
-                case 6:
+                case TRI_OPEN_WAIT:
                     // Ends on the 16th tick (old value 15) before the grip restarts.
                     if (TRI_WAIT_TIMER++ > 14)
                     {
                         TRI_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = TRI_INDEX_MIDDLE_CLOSE;
                     }
                     break;
             }
@@ -799,52 +799,52 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:
-                    vSimulateElectrode(2);
+                case POW_FINGERS_CLOSE:
+                    vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
 
                     AnimData.Finger1++;
                     if (AnimData.Finger1 >= 80)
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = POW_THUMB_CLOSE;
                     break;
-                case 2:
+                case POW_THUMB_CLOSE:
                     AnimData.Thumb += .8;
 
                     // The thumb rises by 0.8 per tick, so starting from 2 it reaches 30 in 35
                     // ticks.
                     if (AnimData.Thumb >= 30)
                     {
-                        ANIM_GRIP_STATE = 3;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = POW_CLOSE_WAIT;
+                        vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                     }
 
                     break;
-                case 3: // wait before going back
+                case POW_CLOSE_WAIT: // wait before going back
                     if (POW_WAIT_TIMER++ > 10)
                     {
                         POW_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 4;
+                        ANIM_GRIP_STATE = POW_THUMB_OPEN;
                     }
                     break;
-                case 4:
+                case POW_THUMB_OPEN:
                     AnimData.Thumb = AnimData.Thumb - .8;
 
                     if (AnimData.Thumb <= 2)
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = POW_FINGERS_OPEN;
                     break;
-                case 5:
+                case POW_FINGERS_OPEN:
                     AnimData.Finger1--;
                     if (AnimData.Finger1 <= 4)
                     {
-                        ANIM_GRIP_STATE = 6;
-                        vSimulateElectrode(2);
+                        ANIM_GRIP_STATE = POW_OPEN_WAIT;
+                        vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                     }
                     break;
-                case 6:
+                case POW_OPEN_WAIT:
 
                     if (POW_WAIT_TIMER++ > 10)
                     {
                         POW_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = POW_FINGERS_CLOSE;
                     }
                     break;
             }
@@ -858,42 +858,42 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:
-                    vSimulateElectrode(2);
+                case TRIG_FINGERS_CLOSE:
+                    vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
 
                     AnimData.Finger2++;
                     if (AnimData.Finger2 >= 79)
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = TRIG_THUMB_CLOSE;
 
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
 
                     break;
-                case 2:
+                case TRIG_THUMB_CLOSE:
                     AnimData.Thumb++;
 
                     if (AnimData.Thumb >= 29)
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = TRIG_INDEX_CLOSE;
 
                     break;
-                case 3:
+                case TRIG_INDEX_CLOSE:
                     AnimData.Finger1 += 1.2;
 
                     if (AnimData.Finger1 >= 46)
                     {
-                        ANIM_GRIP_STATE = 4;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = TRIG_INDEX_OPEN;
+                        vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                     }
 
                     break;
-                case 4:
+                case TRIG_INDEX_OPEN:
                     AnimData.Finger1 -= 1.2;
 
                     if (AnimData.Finger1 < 4)
                     {
                         AnimData.Finger1 = 4;
 
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = TRIG_INDEX_CLOSE;
 
                         // On the first return to 4 the counter goes from 0 to 1 and state 3
                         // squeezes again. The second return moves on to release, so the index
@@ -901,33 +901,33 @@ namespace synoRix
                         if (TRIG_RETRIES++ > 0)
                         {
                             TRIG_RETRIES = 0;
-                            ANIM_GRIP_STATE = 5;
-                            vSimulateElectrode(1);
+                            ANIM_GRIP_STATE = TRIG_THUMB_OPEN;
+                            vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                         }
                         else
                         {
-                            vSimulateElectrode(2);
+                            vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                         }
                     }
 
                     break;
-                case 5:
+                case TRIG_THUMB_OPEN:
 
                     AnimData.Thumb--;
 
                     if (AnimData.Thumb < 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = TRIG_FINGERS_OPEN;
                     }
 
                     break;
-                case 6:
+                case TRIG_FINGERS_OPEN:
                     AnimData.Finger2--;
                     if (AnimData.Finger2 < 4)
                     {
                         AnimData.Finger2 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = TRIG_FINGERS_CLOSE;
                     }
 
                     AnimData.Finger3 = AnimData.Finger2;
@@ -940,62 +940,62 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 2:
-                    vSimulateElectrode(2);
+                case PREC_OPEN_THUMB_CLOSE:
+                    vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
 
                     // The old value is compared, so starting from 2 the thumb stops at 14 after
                     // the tick on which it read 13.
                     if ((AnimData.Thumb++) > 12)
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_CLOSE;
                     break;
-                case 1:
+                case PREC_OPEN_INDEX_CLOSE:
                     // In the same way Finger1 stops at 34, matching the tripod pose.
                     if ((AnimData.Finger1++) > 32)
-                        ANIM_GRIP_STATE = 5;
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_WAIT;
                     break;
-                case 5:
+                case PREC_OPEN_INDEX_WAIT:
                     if (PREC_OPEN_WAIT_TIMER++ > 5)
                     {
                         PREC_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 3;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_OPEN;
+                        vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
 
                     }
                     break;
-                case 3:
+                case PREC_OPEN_INDEX_OPEN:
 
                     if ((AnimData.Finger1--) <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = PREC_OPEN_INDEX_CLOSE;
 
                         // As in the trigger grip, the first return to 4 repeats the squeeze and
                         // the second goes on to state 4.
                         if (PREC_OPEN_RETRIES++ > 0)
                         {
                             PREC_OPEN_RETRIES = 0;
-                            ANIM_GRIP_STATE = 4;
-                            vSimulateElectrode(1);
+                            ANIM_GRIP_STATE = PREC_OPEN_THUMB_OPEN;
+                            vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                         }
                         else
                         {
-                            vSimulateElectrode(2);
+                            vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                         }
                     }
 
                     break;
-                case 4:
+                case PREC_OPEN_THUMB_OPEN:
                     if ((AnimData.Thumb--) <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 8;
+                        ANIM_GRIP_STATE = PREC_OPEN_THUMB_OPEN_WAIT;
                     }
                     break;
-                case 8:
+                case PREC_OPEN_THUMB_OPEN_WAIT:
                     if (PREC_OPEN_WAIT_TIMER++ > 5)
                     {
                         PREC_OPEN_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = PREC_OPEN_THUMB_CLOSE;
                     }
                     break;
             }
@@ -1004,86 +1004,86 @@ namespace synoRix
         {
             switch (ANIM_GRIP_STATE)
             {
-                case 1:
-                    vSimulateElectrode(2);
+                case PREC_CLOSE_FINGERS_CLOSE:
+                    vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
 
                     // The old value is compared, so Finger2 briefly reaches 80 before being set
                     // back to 79.
                     if ((AnimData.Finger2++) >= 79)
                     {
                         AnimData.Finger2 = 79;
-                        ANIM_GRIP_STATE = 3;
+                        ANIM_GRIP_STATE = PREC_CLOSE_THUMB_CLOSE;
                     }
 
                     AnimData.Finger3 = AnimData.Finger2;
                     AnimData.Finger4 = AnimData.Finger2;
 
                     break;
-                case 3:
+                case PREC_CLOSE_THUMB_CLOSE:
                     if ((AnimData.Thumb++) > 12)
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_CLOSE;
                     break;
-                case 2:
+                case PREC_CLOSE_INDEX_CLOSE:
                     if ((AnimData.Finger1++) > 32)
                     {
-                        ANIM_GRIP_STATE = 6;
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_WAIT;
                         // The wait counter is zeroed here so the hold in state 6 always lasts the
                         // full 7 ticks.
                         PREC_CLOSE_WAIT_TIMER = 0;
                     }
                     break;
-                case 6:
+                case PREC_CLOSE_INDEX_WAIT:
                     if (PREC_CLOSE_WAIT_TIMER++ > 5)
                     {
                         PREC_CLOSE_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 4;
-                        vSimulateElectrode(1);
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_OPEN;
+                        vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
 
                     }
                     break;
-                case 4:
+                case PREC_CLOSE_INDEX_OPEN:
 
                     if ((AnimData.Finger1--) <= 4)
                     {
                         AnimData.Finger1 = 4;
-                        ANIM_GRIP_STATE = 2;
+                        ANIM_GRIP_STATE = PREC_CLOSE_INDEX_CLOSE;
 
                         // The first return to 4 repeats from state 2 and the second releases
                         // through state 5.
                         if (PREC_CLOSE_RETRIES++ > 0)
                         {
                             PREC_CLOSE_RETRIES = 0;
-                            ANIM_GRIP_STATE = 5;
-                            vSimulateElectrode(1);
+                            ANIM_GRIP_STATE = PREC_CLOSE_THUMB_OPEN;
+                            vSimulateElectrode((int)ELEC_SIMULATE.LEFT);
                         }
                         else
                         {
-                            vSimulateElectrode(2);
+                            vSimulateElectrode((int)ELEC_SIMULATE.RIGHT);
                         }
                     }
 
                     break;
-                case 5:
+                case PREC_CLOSE_THUMB_OPEN:
                     if ((AnimData.Thumb--) <= 2)
                     {
                         AnimData.Thumb = 2;
-                        ANIM_GRIP_STATE = 7;
+                        ANIM_GRIP_STATE = PREC_CLOSE_THUMB_OPEN_WAIT;
                     }
                     break;
-                case 7:
+                case PREC_CLOSE_THUMB_OPEN_WAIT:
                     if (PREC_CLOSE_WAIT_TIMER++ > 5)
                     {
                         PREC_CLOSE_WAIT_TIMER = 0;
-                        ANIM_GRIP_STATE = 8;
+                        ANIM_GRIP_STATE = PREC_CLOSE_FINGERS_OPEN;
                     }
                     break;
-                case 8:
+                case PREC_CLOSE_FINGERS_OPEN:
                     // Fingers 3 and 4 copy Finger2 below on every tick of this state, including
                     // the tick when it is clamped to 4.
                     if ((AnimData.Finger2--) <= 4)
                     {
                         AnimData.Finger2 = 4;
-                        ANIM_GRIP_STATE = 1;
+                        ANIM_GRIP_STATE = PREC_CLOSE_FINGERS_CLOSE;
                     }
 
                     AnimData.Finger3 = AnimData.Finger2;

@@ -531,7 +531,7 @@ namespace synoRix
                         if (Coms.Instance.boAnimationDataIsStreaming)
                         {
                             this.vSendStopAnimationCmd();
-                            this.COMS_ANIM_STATE = 3;
+                            this.COMS_ANIM_STATE = CAS_STOP;
                             this.tmr_ComsTimer.Enabled = true;
                             this.iRetryCnt = 0;
                             e.Cancel = true;
@@ -811,7 +811,7 @@ namespace synoRix
                 
                 // The marker uses the same bottom-up pixel scale as the threshold and maximum
                 // lines, so it lines up with them.
-                float fPos = (float)((fPrcnt / 100f) * i16PanScrSizeY);
+                float fPos = (fPrcnt / 100f) * i16PanScrSizeY;
 
                 using (Pen p_High = new Pen(System.Drawing.Color.DarkGreen, iLineWidth))
                 {

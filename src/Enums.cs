@@ -69,16 +69,16 @@ namespace synoRix
     // The demo grips, in the order of the electrode screen's grip list
     public enum sDemoGrips
     {
-        Size_1 = 0,
-        Size_2 = 1,
-        Size_3 = 2,
-        Size_4 = 3,
-        Size_5 = 4,
-        Size_6 = 5,
-        Size_7 = 6,
-        Size_8 = 7,
-        Size_9 = 8,
-        Size_0 = 9,
-        Size_10 = 10
+        Tripod = 0,
+        Power = 1,
+        Trigger = 2,
+        PrecOpen = 3,
+        PrecClose = 4,
+        Key = 5,
+        FingerPoint = 6,
+        Mouse = 7,
+        Column = 8,
+        Relaxed = 9,
+        OpenAllDigits = 10
     }
 }

@@ -78,15 +78,15 @@ namespace synoRix
         public const bool CONNECTED = true;
         public const bool DISCONNECTED = false;
 
-        public double xxSL1 = 10;
-        public double yySL1 = 255;
-        public double xxSL2 = 10;
-        public double yySL2 = 255;
+        public double dEaOn_X = 10;
+        public double dEaOn_Y = 255;
+        public double dEbOn_X = 10;
+        public double dEbOn_Y = 255;
 
-        public double xxSL5 = 10;
-        public double yySL5 = 255;
-        public double xxSL6 = 10;
-        public double yySL6 = 255;
+        public double dEaMax_X = 10;
+        public double dEaMax_Y = 255;
+        public double dEbMax_X = 10;
+        public double dEbMax_Y = 255;
 
         public const double cdRound = 0.5;
         private int numberEa = 10;
@@ -108,27 +108,27 @@ namespace synoRix
         Point pntElecEa = new Point(0, 0);
         Point pntElecEb = new Point(0, 0);
 
-        public int tme;
+        public int iDrawPeriodMs;
         #endregion
 
         #region Boot
         private void Cocontraction_Loaded(object sender, RoutedEventArgs e)
         {
 
-            int c;
-            int[] max = new int[4];
+            int iMarkerTop;
+            int[] iStoredThresh = new int[4];
 
             //Establish locations: String is located in MainResource.resx, each language is numbered, 0-English, 1-French, etc.
 
-            btn_Clear_Graphs.Content = (object)new TextBlock { Text = LocRM.GetString("COCON_Btn_ClearGraphs"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
-            btn_Close.Content = (object)new TextBlock { Text = LocRM.GetString("COMMON_Close"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
-            btn_Start.Content = (object)new TextBlock { Text = LocRM.GetString("COCON_Btn_Start"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
-            btn_SendToHand.Content = (object)new TextBlock { Text = LocRM.GetString("BBMAIN_SendHand"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
-            btn_SendToHand_Active.Content = (object)new TextBlock { Text = LocRM.GetString("BBMAIN_SendHand"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
+            btn_Clear_Graphs.Content = new TextBlock { Text = LocRM.GetString("COCON_Btn_ClearGraphs"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
+            btn_Close.Content = new TextBlock { Text = LocRM.GetString("COMMON_Close"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
+            btn_Start.Content = new TextBlock { Text = LocRM.GetString("COCON_Btn_Start"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
+            btn_SendToHand.Content = new TextBlock { Text = LocRM.GetString("BBMAIN_SendHand"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
+            btn_SendToHand_Active.Content = new TextBlock { Text = LocRM.GetString("BBMAIN_SendHand"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
 
-            lbl_Title.Content = (object)new TextBlock { Text = LocRM.GetString("COMMON_CoconElecTitle"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
+            lbl_Title.Content = new TextBlock { Text = LocRM.GetString("COMMON_CoconElecTitle"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
             lbl_DisplayPeriodLbl.Content = LocRM.GetString("COCON_DisplayPeriod");
-            lbl_CoconWndLbl.Content = (object)new TextBlock { Text = LocRM.GetString("COCON_CoconWndTmr"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
+            lbl_CoconWndLbl.Content = new TextBlock { Text = LocRM.GetString("COCON_CoconWndTmr"), TextAlignment = System.Windows.TextAlignment.Center, TextWrapping = System.Windows.TextWrapping.Wrap };
 
             lbl_Channel_Ea.Content = LocRM.GetString("ELEC_Channel1");
             lbl_Channel_Eb.Content = LocRM.GetString("ELEC_Channel2");
@@ -151,62 +151,62 @@ namespace synoRix
             iThreshOn2 = GlobalClass.GlobalThreshOn2;
             iCoconSpace = GlobalClass.GlobalCoconSpace;
 
-            max[0] = iThreshOn1;
-            max[1] = iThreshOn2;
-            max[2] = iCocon1;
-            max[3] = iCocon2;
+            iStoredThresh[0] = iThreshOn1;
+            iStoredThresh[1] = iThreshOn2;
+            iStoredThresh[2] = iCocon1;
+            iStoredThresh[3] = iCocon2;
 
             // A stored co-contraction threshold that is not at least iOnMin above its ON threshold
             // is replaced by the default 128. This check uses the stored ON value, not the value
             // after it is checked.
-            if (max[2] < (max[0] + iOnMin)){
+            if (iStoredThresh[2] < (iStoredThresh[0] + iOnMin)){
                 EaCOCON.Value = ciMaxDft;
             }else{
                 EaCOCON.Value = iCocon1;
             }
 
             // A stored ON threshold outside 26..229 falls back to 51, which is 20% of 255.
-            if ((max[0] < iOnMin) || (max[0] > ciOnMax)){
+            if ((iStoredThresh[0] < iOnMin) || (iStoredThresh[0] > ciOnMax)){
                 EaON.Value = ciOnDft;
             }else{
                 EaON.Value = iThreshOn1;
             }
  
-            if (max[3] < (max[1] + iOnMin)){
+            if (iStoredThresh[3] < (iStoredThresh[1] + iOnMin)){
                 EbCOCON.Value = ciMaxDft;
             }else{
                 EbCOCON.Value = iCocon2;
             }
-            if ((max[1] < iOnMin) || (max[1] > ciOnMax)){
+            if ((iStoredThresh[1] < iOnMin) || (iStoredThresh[1] > ciOnMax)){
                 EbON.Value = ciOnDft;
             }else{
                 EbON.Value = iThreshOn2;
             }
             
             //Position the RectEaCOCON rectangle
-            c = (ciMaxVal - (int)EaCOCON.Value);
-            RectEaCOCON.Margin = new Thickness(RectEaCOCON.Margin.Left, c, RectEaCOCON.Margin.Right, RectEaCOCON.Margin.Bottom);
+            iMarkerTop = (ciMaxVal - (int)EaCOCON.Value);
+            RectEaCOCON.Margin = new Thickness(RectEaCOCON.Margin.Left, iMarkerTop, RectEaCOCON.Margin.Right, RectEaCOCON.Margin.Bottom);
 
             //Position the RectEaOn rectangle
-            c = (ciMaxVal - (int)EaON.Value);
-            RectEaOn.Margin = new Thickness(RectEaOn.Margin.Left, c, RectEaOn.Margin.Right, RectEaOn.Margin.Bottom);
+            iMarkerTop = (ciMaxVal - (int)EaON.Value);
+            RectEaOn.Margin = new Thickness(RectEaOn.Margin.Left, iMarkerTop, RectEaOn.Margin.Right, RectEaOn.Margin.Bottom);
 
             //Position the RectEbCOCON rectangle
-            c = (ciMaxVal - (int)EbCOCON.Value);
-            RectEbCOCON.Margin = new Thickness(RectEbCOCON.Margin.Left, c, RectEbCOCON.Margin.Right, RectEbCOCON.Margin.Bottom);
+            iMarkerTop = (ciMaxVal - (int)EbCOCON.Value);
+            RectEbCOCON.Margin = new Thickness(RectEbCOCON.Margin.Left, iMarkerTop, RectEbCOCON.Margin.Right, RectEbCOCON.Margin.Bottom);
 
             //Position the RectEbOn rectangle
-            c = (ciMaxVal - (int)EbON.Value);
-            RectEbOn.Margin = new Thickness(RectEbOn.Margin.Left, c, RectEbOn.Margin.Right, RectEbOn.Margin.Bottom);
+            iMarkerTop = (ciMaxVal - (int)EbON.Value);
+            RectEbOn.Margin = new Thickness(RectEbOn.Margin.Left, iMarkerTop, RectEbOn.Margin.Right, RectEbOn.Margin.Bottom);
 
             //Renew the cocon window
             CoConWndTmrSli.Value = (double)iCoconSpace;
             lbl_CoconTmrLbl.Content = (iCoconSpace).ToString() + "ms";
 
             // The XAML already wires this handler, and the click handlers attach it again each
-            // time; it only sets tme, so repeated calls are harmless.
+            // time; it only sets iDrawPeriodMs, so repeated calls are harmless.
             cb_TimerPeriod.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.cb_TimerPeriod_SelectionChanged);
-            // Index 0 selects the fast 2 ms draw period. tme is read only when streaming starts,
+            // Index 0 selects the fast 2 ms draw period. iDrawPeriodMs is read only when streaming starts,
             // so a change takes effect on the next start.
             cb_TimerPeriod.SelectedIndex = 0;
             
@@ -353,7 +353,7 @@ namespace synoRix
             Line EaOnLine = new Line();
 
             EaOnLine.X1 = 20;
-            EaOnLine.Y1 = yySL1;
+            EaOnLine.Y1 = dEaOn_Y;
             EaOnLine.X2 = 600;
             EaOnLine.Y2 = EaON.Value;
 
@@ -363,8 +363,8 @@ namespace synoRix
             grid1.Children.Add(EaOnLine);
 
 
-            xxSL1 = EaOnLine.X2;
-            yySL1 = EaOnLine.Y2;
+            dEaOn_X = EaOnLine.X2;
+            dEaOn_Y = EaOnLine.Y2;
 
             EaOnLine.Tag = "EaON_Line";
         }
@@ -376,7 +376,7 @@ namespace synoRix
             Line EbOnLine = new Line();
 
             EbOnLine.X1 = 20;
-            EbOnLine.Y1 = yySL2;
+            EbOnLine.Y1 = dEbOn_Y;
             EbOnLine.X2 = 600;
             EbOnLine.Y2 = EbON.Value;
 
@@ -386,8 +386,8 @@ namespace synoRix
             grid2.Children.Add(EbOnLine);
 
 
-            xxSL2 = EbOnLine.X2;
-            yySL2 = EbOnLine.Y2;
+            dEbOn_X = EbOnLine.X2;
+            dEbOn_Y = EbOnLine.Y2;
 
             EbOnLine.Tag = "EbON_Line";
         }
@@ -398,7 +398,7 @@ namespace synoRix
 
             Line EaMAXLine = new Line();
             EaMAXLine.X1 = 20;
-            EaMAXLine.Y1 = yySL5;
+            EaMAXLine.Y1 = dEaMax_Y;
             EaMAXLine.X2 = 600;
             EaMAXLine.Y2 = EaCOCON.Value;
 
@@ -409,8 +409,8 @@ namespace synoRix
             grid1.Children.Add(EaMAXLine);
 
 
-            xxSL5 = EaMAXLine.X2;
-            yySL5 = EaMAXLine.Y2;
+            dEaMax_X = EaMAXLine.X2;
+            dEaMax_Y = EaMAXLine.Y2;
 
             // ClearEaMAX searches for "EaMAX_Line", which this tag does not contain.
             EaMAXLine.Tag = "myLine5";
@@ -423,7 +423,7 @@ namespace synoRix
 
             Line EbMAXLine = new Line();
             EbMAXLine.X1 = 20;
-            EbMAXLine.Y1 = yySL6;
+            EbMAXLine.Y1 = dEbMax_Y;
             EbMAXLine.X2 = 600;
             EbMAXLine.Y2 = EbCOCON.Value;
 
@@ -434,8 +434,8 @@ namespace synoRix
             grid2.Children.Add(EbMAXLine);
 
 
-            xxSL6 = EbMAXLine.X2;
-            yySL6 = EbMAXLine.Y2;
+            dEbMax_X = EbMAXLine.X2;
+            dEbMax_Y = EbMAXLine.Y2;
 
             // ClearEbMAX searches for "EbMAX_Line", so this tag must keep that text for the line
             // to be replaced rather than stacked.
@@ -539,16 +539,16 @@ namespace synoRix
             switch (cb_TimerPeriod.SelectedIndex.ToString())
             {
                 case "0":
-                    tme = 2;
+                    iDrawPeriodMs = 2;
                     break;
                 case "1":
-                    tme = 18;
+                    iDrawPeriodMs = 18;
                     break;
                 case "2":
-                    tme = 40;
+                    iDrawPeriodMs = 40;
                     break;
                 default:
-                    tme = 2;
+                    iDrawPeriodMs = 2;
                     break;
             }
 
@@ -577,9 +577,9 @@ namespace synoRix
 
             // The slider is 256 px high over 0..255, so one unit is about one pixel. For example,
             // ON = 51 puts the marker 204 px from the top.
-            int q = (ciMaxVal - (int)EaON.Value);
+            int iMarkerTop = (ciMaxVal - (int)EaON.Value);
 
-            RectEaOn.Margin = new Thickness(RectEaOn.Margin.Left, q, RectEaOn.Margin.Right, RectEaOn.Margin.Bottom);
+            RectEaOn.Margin = new Thickness(RectEaOn.Margin.Left, iMarkerTop, RectEaOn.Margin.Right, RectEaOn.Margin.Bottom);
             // Removing and re-adding the label puts it last in the canvas, so it draws on top of
             // the sliders and graphs.
             CoconForm.Children.Remove(onLabel1);
@@ -587,15 +587,15 @@ namespace synoRix
 
             // Rounds to the nearest percent of 255. For example, 51/255*100 = 20.0, shown as 20%,
             // and 128 gives 50.2, shown as 50%.
-            int i = (int)(((EaON.Value) / ciMaxVal) * 100 + cdRound);
-            onLabel1.Content = ("ON (" + i.ToString() + "%)");
+            int iPercent = (int)(((EaON.Value) / ciMaxVal) * 100 + cdRound);
+            onLabel1.Content = ("ON (" + iPercent.ToString() + "%)");
 
             onLabel1.FontSize = 8;
             onLabel1.Background = Brushes.LightYellow;
             Canvas.SetLeft(onLabel1, 332);
             // 64 is the top of grid1 on the canvas, so the label lines up with the marker
             // rectangle.
-            Canvas.SetTop(onLabel1, q + 64);
+            Canvas.SetTop(onLabel1, iMarkerTop + 64);
 
             iThreshOn1 = (int)EaON.Value;
             // The pending-change banner and highlighted send button appear only while a hand is
@@ -620,20 +620,20 @@ namespace synoRix
                 EbON.Value = iOnMin;
             }
 
-            int q = (ciMaxVal - (int)EbON.Value);
+            int iMarkerTop = (ciMaxVal - (int)EbON.Value);
 
-            RectEbOn.Margin = new Thickness(RectEbOn.Margin.Left, q, RectEbOn.Margin.Right, RectEbOn.Margin.Bottom);
+            RectEbOn.Margin = new Thickness(RectEbOn.Margin.Left, iMarkerTop, RectEbOn.Margin.Right, RectEbOn.Margin.Bottom);
             CoconForm.Children.Remove(onLabel2);
             CoconForm.Children.Add(onLabel2);
 
-            int i = (int)(((EbON.Value) / ciMaxVal) * 100 + cdRound);
-            onLabel2.Content = ("ON (" + i.ToString() + "%)");
+            int iPercent = (int)(((EbON.Value) / ciMaxVal) * 100 + cdRound);
+            onLabel2.Content = ("ON (" + iPercent.ToString() + "%)");
 
             onLabel2.FontSize = 8;
             onLabel2.Background = Brushes.LightYellow;
             Canvas.SetLeft(onLabel2, 332);
             // 323 is the top of grid2 on the canvas.
-            Canvas.SetTop(onLabel2, q + 323);
+            Canvas.SetTop(onLabel2, iMarkerTop + 323);
 
             iThreshOn2 = (int)EbON.Value;
             if (Coms.Instance.boConnectedToHand){
@@ -648,12 +648,12 @@ namespace synoRix
         /// </summary>
         private void EaCOCON_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            int q,Qval;
+            int iMarkerTop,iCoconMin;
 
             try{
-                Qval = (int)(EaON.Value + iOnMin);
-                if (EaCOCON.Value < Qval){
-                    EaCOCON.Value = Qval;
+                iCoconMin = (int)(EaON.Value + iOnMin);
+                if (EaCOCON.Value < iCoconMin){
+                    EaCOCON.Value = iCoconMin;
                 }
             }catch(Exception E){
                 EaCOCON.Value = iOnMin;
@@ -661,17 +661,17 @@ namespace synoRix
             CoconForm.Children.Remove(coLabel1);
             CoconForm.Children.Add(coLabel1);
 
-            q  = (ciMaxVal - (int)EaCOCON.Value);
+            iMarkerTop  = (ciMaxVal - (int)EaCOCON.Value);
 
-            RectEaCOCON.Margin = new Thickness(RectEaCOCON.Margin.Left, q, RectEaCOCON.Margin.Right, RectEaCOCON.Margin.Bottom);
+            RectEaCOCON.Margin = new Thickness(RectEaCOCON.Margin.Left, iMarkerTop, RectEaCOCON.Margin.Right, RectEaCOCON.Margin.Bottom);
 
-            int i = (int)(((EaCOCON.Value) / ciMaxVal) * 100 + cdRound);
-            coLabel1.Content = ("CoCo (" + i.ToString() + "%)");
+            int iPercent = (int)(((EaCOCON.Value) / ciMaxVal) * 100 + cdRound);
+            coLabel1.Content = ("CoCo (" + iPercent.ToString() + "%)");
 
             coLabel1.FontSize = 8;
             coLabel1.Background = Brushes.LightYellow;
             Canvas.SetLeft(coLabel1, 332);
-            Canvas.SetTop(coLabel1, q + 64);
+            Canvas.SetTop(coLabel1, iMarkerTop + 64);
 
             iCocon1 = (int)EaCOCON.Value;
             if (Coms.Instance.boConnectedToHand){
@@ -682,11 +682,11 @@ namespace synoRix
 
         private void EbCOCON_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            int q,Qval;
+            int iMarkerTop,iCoconMin;
             try{
-                Qval = (int)(EbON.Value + iOnMin);
-                if (EbCOCON.Value < Qval){
-                    EbCOCON.Value = Qval;
+                iCoconMin = (int)(EbON.Value + iOnMin);
+                if (EbCOCON.Value < iCoconMin){
+                    EbCOCON.Value = iCoconMin;
                 }
             }catch (Exception E){
                 EbCOCON.Value = iOnMin;
@@ -695,17 +695,17 @@ namespace synoRix
             CoconForm.Children.Remove(coLabel2);
             CoconForm.Children.Add(coLabel2);
             
-            q = (ciMaxVal - (int)EbCOCON.Value);
+            iMarkerTop = (ciMaxVal - (int)EbCOCON.Value);
             
-            RectEbCOCON.Margin = new Thickness(RectEbCOCON.Margin.Left, q, RectEbCOCON.Margin.Right, RectEbCOCON.Margin.Bottom);
+            RectEbCOCON.Margin = new Thickness(RectEbCOCON.Margin.Left, iMarkerTop, RectEbCOCON.Margin.Right, RectEbCOCON.Margin.Bottom);
 
-            int i = (int)(((EbCOCON.Value) / ciMaxVal) * 100 + cdRound);
-            coLabel2.Content = ("CoCo (" + i.ToString() + "%)");
+            int iPercent = (int)(((EbCOCON.Value) / ciMaxVal) * 100 + cdRound);
+            coLabel2.Content = ("CoCo (" + iPercent.ToString() + "%)");
 
             coLabel2.FontSize = 8;
             coLabel2.Background = Brushes.LightYellow;
             Canvas.SetLeft(coLabel2, 332);
-            Canvas.SetTop(coLabel2, q + 323);
+            Canvas.SetTop(coLabel2, iMarkerTop + 323);
 
             iCocon2 = (int)EbCOCON.Value;
             if (Coms.Instance.boConnectedToHand){
@@ -717,17 +717,17 @@ namespace synoRix
 
         private void CoConWndTmrSli_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            int t;
+            int iCoconWnd;
 
             // Co-contraction windows below 20 ms are raised to 20. The slider snaps to steps of 10
             // ms, up to 2000.
             if (CoConWndTmrSli.Value < 20)
                 CoConWndTmrSli.Value = 20;
 
-            t = (int)CoConWndTmrSli.Value;
-            lbl_CoconTmrLbl.Content = t.ToString() + "ms";
+            iCoconWnd = (int)CoConWndTmrSli.Value;
+            lbl_CoconTmrLbl.Content = iCoconWnd.ToString() + "ms";
 
-            iCoconSpace = t;
+            iCoconSpace = iCoconWnd;
             if (Coms.Instance.boConnectedToHand)
             {
                 lbl_Changes.Visibility = System.Windows.Visibility.Visible;
@@ -1027,10 +1027,9 @@ namespace synoRix
             {
                 btn_Start.Content = LocRM.GetString("COCON_Btn_Stop");
                 myDispatcherTimer.Stop();
-                // The interval is tme milliseconds from the period box, read when streaming
+                // The interval is iDrawPeriodMs milliseconds from the period box, read when streaming
                 // starts.
-                TimeSpan myTimerSpan = new TimeSpan(0, 0, 0, 0, tme);
-                myDispatcherTimer.Interval = myTimerSpan;
+                myDispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, iDrawPeriodMs);
                 myDispatcherTimer.Start();
             }));
         }

@@ -974,7 +974,7 @@ namespace synoRix
                 // The byte encodes two grips as default*5 + alternate, in the order Key, Finger,
                 // Mouse, Column, Relaxed. For example, 13 = 2*5 + 3 gives Mouse default and Column
                 // alternate.
-                int iNonOppPri = (int)non_opp_pri; ;
+                int iNonOppPri = (int)non_opp_pri;
                 // A value above 24 falls back to 1, which is Key default with Finger alternate. A
                 // value taken from a byte is never below 0.
                 if (iNonOppPri > 24)//Between 0 and 24.

@@ -550,12 +550,12 @@ namespace synoRix
                 // controls, and any other value hides them.
                 switch (GlobalClass.Transducer)
                 {
-                    case 1:
+                    case (int)TransducersType.Linear:
                         lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_LinearTrans");
                         btn_ChangeElectrodes.Visible = true;
                         gb_ControlOptions.Visible = true;
                         break;
-                    case 2:
+                    case (int)TransducersType.Electrode_FSR:
                         lbl_Transducer.Text = "- " + LocRM.GetString("BBMAIN_FSR");
                         btn_ChangeElectrodes.Visible = true;
                         gb_ControlOptions.Visible = true;

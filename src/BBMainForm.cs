@@ -645,6 +645,7 @@ namespace synoRix
                             Coms.EnableGUIButtonsEvent -= new Action(closeForm);
                             return;
                         }
+                        GlobalClass.CancelTxRxCmd = false;
                         Coms.Instance.vSendHandData();
                         lbl_Changes.Visible = false;
                         btn_SendhandActive.Visible = false;

@@ -262,6 +262,7 @@ namespace synoRix
                         // Data is sent only if the main form gathers the transmit data
                         // successfully; the changed state is cleared either way.
                         if (BBMainForm.Instance.bCollectTxData()){
+                            GlobalClass.CancelTxRxCmd = false;
                             Coms.Instance.vSendHandData();
                         }
                         BBMainForm.Instance.NoChanges();

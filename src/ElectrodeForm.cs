@@ -593,6 +593,7 @@ namespace synoRix
                             GlobalClass.GlobalThreshMax2 = iThreshMax2;
                             if (BBMainForm.Instance.bCollectTxData())
                             {
+                                GlobalClass.CancelTxRxCmd = false;
                                 Coms.Instance.vSendHandData();
                                 BBMainForm.Instance.NoChanges();
                             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace synoRix.Tests
@@ -211,6 +212,45 @@ namespace synoRix.Tests
                 Coms.Instance.HandDisconnectedEvent -= hGone;
             }
             Assert.False(Coms.Instance.boConnectedToHand);
+        }
+
+        // A failed read leaves the cancel flag set. Send and close in the main window still
+        // sends every block, so the hand gives back what was collected, and the window closes.
+        [Fact]
+        public void SendAndClose_AfterAFailedRead_ReachesTheHand()
+        {
+            Directory.CreateDirectory(Path.Combine(TestHelpers.sUseTempDataFolder(), "Logs"));
+            vStartHand("");
+            BBMainForm frm = new BBMainForm();
+            frm.Show();
+            Assert.True(Coms.Instance.bConnectToHand(sLink));
+            GlobalClass.settingschanged = true;
+            GlobalClass.CancelTxRxCmd = true;
+            TestHelpers.vAnswerMessageBoxes(DialogResult.Yes);
+
+            frm.Close();
+            for (int i = 0; i < 100 && !frm.IsDisposed; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(frm.IsDisposed, "the window did not close");
+
+            AutoResetEvent evDone = new AutoResetEvent(false);
+            Action hDone = () => evDone.Set();
+            Coms.EnableGUIButtonsEvent += hDone;
+            try
+            {
+                Coms.Instance.vReadHandData();
+                Assert.True(evDone.WaitOne(ciWait), "the read did not end");
+            }
+            finally
+            {
+                Coms.EnableGUIButtonsEvent -= hDone;
+            }
+            byte[] bPayload = new byte[16];
+            Array.Copy(GlobalClass.bBlock1, 3, bPayload, 0, 16);
+            Assert.Equal(GlobalClass.bDataBlock1, bPayload);
         }
     }
 }

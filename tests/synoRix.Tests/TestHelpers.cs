@@ -62,7 +62,9 @@ namespace synoRix.Tests
             string sBin = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory(Path.Combine(sDir, "Bin"));
             Directory.CreateDirectory(Path.Combine(sDir, "bin"));
-            File.Copy(Path.Combine(sBin, "Bin", "DefaultParameters.xml"), Path.Combine(sDir, "Bin", "DefaultParameters.xml"));
+            // Read and written rather than File.Copy: Mono copies with sendfile, which can spin
+            // for ever when a signal interrupts it (seen after a test has stopped the stand-in hand).
+            File.WriteAllBytes(Path.Combine(sDir, "Bin", "DefaultParameters.xml"), File.ReadAllBytes(Path.Combine(sBin, "Bin", "DefaultParameters.xml")));
             GlobalClass.sAppPath = sDir;
             GlobalClass.dataPath = sDir;
             return sDir;

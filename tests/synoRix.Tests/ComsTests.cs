@@ -50,6 +50,23 @@ namespace synoRix.Tests
             }
         }
 
+        // Starts a send or read and waits for the EnableGUIButtonsEvent that ends it.
+        private void vRunTransfer(Action aTransfer, string sWhat)
+        {
+            AutoResetEvent evDone = new AutoResetEvent(false);
+            Action hDone = () => evDone.Set();
+            Coms.EnableGUIButtonsEvent += hDone;
+            try
+            {
+                aTransfer();
+                Assert.True(evDone.WaitOne(ciWait), "the " + sWhat + " did not end");
+            }
+            finally
+            {
+                Coms.EnableGUIButtonsEvent -= hDone;
+            }
+        }
+
         public void Dispose()
         {
             Coms.Instance.Close();
@@ -111,25 +128,13 @@ namespace synoRix.Tests
             Array.Copy(bSent[2], GlobalClass.bDataBlock3, 11);
             Assert.True(Coms.Instance.bAssembleTxDataBlocks());
 
-            AutoResetEvent evDone = new AutoResetEvent(false);
-            Action hDone = () => evDone.Set();
-            Coms.EnableGUIButtonsEvent += hDone;
-            try
-            {
-                GlobalClass.CancelTxRxCmd = false;
-                Coms.Instance.vSendHandData();
-                Assert.True(evDone.WaitOne(ciWait), "the send did not end");
-                Assert.False(GlobalClass.CancelTxRxCmd);
-                Assert.False(GlobalClass.currentlySending);
+            GlobalClass.CancelTxRxCmd = false;
+            vRunTransfer(Coms.Instance.vSendHandData, "send");
+            Assert.False(GlobalClass.CancelTxRxCmd);
+            Assert.False(GlobalClass.currentlySending);
 
-                GlobalClass.bHandRead = false;
-                Coms.Instance.vReadHandData();
-                Assert.True(evDone.WaitOne(ciWait), "the read did not end");
-            }
-            finally
-            {
-                Coms.EnableGUIButtonsEvent -= hDone;
-            }
+            GlobalClass.bHandRead = false;
+            vRunTransfer(Coms.Instance.vReadHandData, "read");
 
             Assert.True(GlobalClass.bHandRead);
             byte[][] bRead = { GlobalClass.bBlock1, GlobalClass.bBlock2, GlobalClass.bBlock3 };
@@ -236,18 +241,7 @@ namespace synoRix.Tests
             }
             Assert.True(frm.IsDisposed, "the window did not close");
 
-            AutoResetEvent evDone = new AutoResetEvent(false);
-            Action hDone = () => evDone.Set();
-            Coms.EnableGUIButtonsEvent += hDone;
-            try
-            {
-                Coms.Instance.vReadHandData();
-                Assert.True(evDone.WaitOne(ciWait), "the read did not end");
-            }
-            finally
-            {
-                Coms.EnableGUIButtonsEvent -= hDone;
-            }
+            vRunTransfer(Coms.Instance.vReadHandData, "read");
             byte[] bPayload = new byte[16];
             Array.Copy(GlobalClass.bBlock1, 3, bPayload, 0, 16);
             Assert.Equal(GlobalClass.bDataBlock1, bPayload);
